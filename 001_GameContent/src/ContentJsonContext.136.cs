@@ -1,0 +1,21 @@
+using System.Text.Json.Serialization;
+using System.Text.Json.Serialization.Metadata;
+
+namespace Game.Content
+{
+    /// <summary>
+    /// A Class to hold serializer configuration
+    /// </summary>
+    [JsonSourceGenerationOptions(
+        PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase,
+        UnmappedMemberHandling = JsonUnmappedMemberHandling.Disallow,
+        AllowDuplicateProperties = false,
+        RespectNullableAnnotations = true)]
+    [JsonSerializable(typeof(ContentDocument))]
+    [JsonSerializable(typeof(ModManifest))]
+    [JsonSerializable(typeof(TextDocument))]
+    [JsonSerializable(typeof(TextLanguageManifest))]
+    [JsonSerializable(typeof(BattleControlKeysDefinition))]
+    [JsonSerializable(typeof(ColorGradeFile))]
+    internal sealed partial class ContentJsonContext : JsonSerializerContext, IJsonTypeInfoResolver { }
+}

@@ -1,0 +1,22 @@
+using System.Text.Json;
+using System.Text.Json.Serialization;
+using Game.Content;
+
+namespace Game.Content;
+
+/// <summary>
+/// Source-generated serializer context for the JSON content bodies read by the
+/// content loaders.
+/// </summary>
+[JsonSerializable(typeof(ContentDocument))]
+[JsonSerializable(typeof(ModManifest))]
+[JsonSerializable(typeof(TextDocument))]
+[JsonSerializable(typeof(TextLanguageManifest))]
+[JsonSerializable(typeof(BattleControlKeysDefinition))]
+[JsonSerializable(typeof(ColorGradeFile))]
+[JsonSourceGenerationOptions(
+	PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase,
+	UnmappedMemberHandling = JsonUnmappedMemberHandling.Disallow,
+	AllowDuplicateProperties = false,
+	RespectNullableAnnotations = true)]
+internal sealed partial class ContentJsonContext : JsonSerializerContext;

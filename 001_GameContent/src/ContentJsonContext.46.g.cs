@@ -1,0 +1,22 @@
+namespace Game.Content
+{
+    using System.Text.Json;
+    using System.Text.Json.Serialization;
+    using System.Text.Json.Serialization.Metadata;
+    using Game.Serialization;
+
+    [JsonSourceGenerationOptions(
+        PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase,
+        UnmappedMemberHandling = JsonUnmappedMemberHandling.Disallow,
+        AllowDuplicateProperties = false,
+        RespectNullableAnnotations = true)]
+    [JsonSerializable(typeof(ContentDocument))]
+    [JsonSerializable(typeof(ModManifest))]
+    [JsonSerializable(typeof(TextDocument))]
+    [JsonSerializable(typeof(TextLanguageManifest))]
+    [JsonSerializable(typeof(Game.Configuration.BattleControlKeysDefinition))]
+    [JsonSerializable(typeof(ColorGradeFile))]
+    internal sealed partial class ContentJsonContext : JsonSerializerContext, IJsonTypeInfoResolver
+    {
+    }
+}

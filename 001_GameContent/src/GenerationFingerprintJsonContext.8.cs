@@ -1,0 +1,17 @@
+// This context is the source-generated alternative to global reflection-based JSON serialization.
+namespace Game.Content;
+
+using System.Text.Json;
+using System.Text.Json.Serialization;
+
+[JsonSerializable(typeof(object[]))]
+[JsonSerializable(typeof(VisualGenerationDefinition[]))]
+[JsonSerializable(typeof(PlanetDefinition[]))]
+[JsonSerializable(typeof(MapSceneDefinition[]))]
+[JsonSerializable(typeof(ModelDefinition[]))]
+[JsonSerializable(typeof(TextureFingerprint[]))]
+[JsonSerializable(typeof(ModelModuleDefinition[]))]
+[JsonSerializable(typeof(ShipKitDefinition[]))]
+[JsonSerializable(typeof(ShipSegmentCatalogDefinition[]))]
+[JsonSerializable(typeof(FactionDesignFingerprint[]))]
+internal sealed partial class GenerationFingerprintJsonContext : JsonSerializerContext { }

@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.Collections.Concurrent;
+using System.IO;
+using System.Numerics;
+using System.Security.Cryptography;
+using System.Text.Json;
+using System.Text.Json.Serialization;
+using System.Text.Json.Serialization.Metadata;
+using Engine.IO;
+using Engine.PakFile;
+using Engine.Platform;
+
+namespace Game.Content
+{
+	/// <summary>
+	/// Snapshot of every input that feeds content generation, paired with the hash computed over
+	/// them; a changed Hash means cached output must be rebuilt.
+	/// </summary>
+	internal sealed record GenerationFingerprintPlan(
+		IReadOnlyDictionary<string, string[]> VisualAssetAliases,
+		IReadOnlyList<string> RoleRemapPackages,
+		IReadOnlyList<PlanetDefinition> Planets,
+		IReadOnlyDictionary<PlanetMapKind, PlanetMapGenerationOptions> RasterMapOptions,
+		IReadOnlyDictionary<string, MapGenerationOptions> VectorMapOptions,
+		IReadOnlyList<MapSceneDefinition> WorldMaps,
+		IReadOnlyList<VisualGenerationDefinition> VisualGenerations,
+		IReadOnlyList<ModelDefinition> Models,
+		IReadOnlyList<ModelTexturePackDefinition> ModelTextures,
+		IReadOnlyList<ModelModuleDefinition> ModelModules,
+		IReadOnlyList<ShipKitDefinition> ShipKits,
+		IReadOnlyList<ShipSegmentCatalogDefinition> ShipSegmentCatalogs,
+		IReadOnlyList<FactionDesignDefinition> FactionDesigns,
+		string Hash);
+
+	/// <summary>
+	/// Settings that affect generation but are not content definitions, so they are carried
+	/// alongside the definitions into the fingerprint.
+	/// </summary>
+	internal sealed record GenerationFingerprintOptions(
+		IReadOnlyDictionary<string, string[]> VisualAssetAliases,
+		IReadOnlyList<string> RoleRemapPackages)
+	{
+		/// <summary>
+		/// Empty aliases and no remap packages; the alias map compares keys ordinally so lookups
+		/// never depend on culture.
+		/// </summary>
+		public static readonly GenerationFingerprintOptions Default = new(
+			new Dictionary<string, string[]>(StringComparer.Ordinal),
+			Array.Empty<string>());
+	}
+
+	/// <summary>
+	/// Texture contents enter the fingerprint by digest, so editing a texture file changes the hash
+	/// even when its path stays the same.
+	/// </summary>
+	internal sealed record TextureFingerprint(string Path, string Sha256);
+
+	[JsonSerializable(typeof(object[]))]
+	[JsonSerializable(typeof(VisualGenerationDefinition[]))]
+	[JsonSerializable(typeof(PlanetDefinition[]))]
+	[JsonSerializable(typeof(MapSceneDefinition[]))]
+	[JsonSerializable(typeof(ModelDefinition[]))]
+	[JsonSerializable(typeof(TextureFingerprint[]))]
+	[JsonSerializable(typeof(ModelModuleDefinition[]))]
+	[JsonSerializable(typeof(ShipKitDefinition[]))]
+	[JsonSerializable(typeof(ShipSegmentCatalogDefinition[]))]
+	[JsonSerializable(typeof(FactionDesignFingerprint[]))]
+	internal sealed partial class GenerationFingerprintJsonContext : JsonSerializerContext
+	{
+	}
+}
