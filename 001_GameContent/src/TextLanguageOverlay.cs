@@ -316,7 +316,7 @@ internal static partial class TextLanguageOverlay
         }
     }
 
-    private static T Read<T>(string path)
+    internal static T Read<T>(string path)
     {
         try
         {
