@@ -14,6 +14,7 @@ namespace Game.Content
 	[JsonSerializable(typeof(TextLanguageManifest))]
 	[JsonSerializable(typeof(BattleControlKeysDefinition))]
 	[JsonSerializable(typeof(ColorGradeFile))]
+	[JsonSerializable(typeof(BattleTextDocument))]
 	internal sealed partial class ContentJsonContext : JsonSerializerContext
 	{
 	}

@@ -55,18 +55,4 @@ namespace Game.Content
 	/// even when its path stays the same.
 	/// </summary>
 	internal sealed record TextureFingerprint(string Path, string Sha256);
-
-	[JsonSerializable(typeof(object[]))]
-	[JsonSerializable(typeof(VisualGenerationDefinition[]))]
-	[JsonSerializable(typeof(PlanetDefinition[]))]
-	[JsonSerializable(typeof(MapSceneDefinition[]))]
-	[JsonSerializable(typeof(ModelDefinition[]))]
-	[JsonSerializable(typeof(TextureFingerprint[]))]
-	[JsonSerializable(typeof(ModelModuleDefinition[]))]
-	[JsonSerializable(typeof(ShipKitDefinition[]))]
-	[JsonSerializable(typeof(ShipSegmentCatalogDefinition[]))]
-	[JsonSerializable(typeof(FactionDesignFingerprint[]))]
-	internal sealed partial class GenerationFingerprintJsonContext : JsonSerializerContext
-	{
-	}
 }
