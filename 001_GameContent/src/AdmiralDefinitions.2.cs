@@ -2,8 +2,6 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using Game.Content;
 namespace Game.Content;
-public enum AdmiralTraitKind { Stat, Attitude, Authority, Special }
-public enum AdmiralDeed { Operation, Hostility, Loss, Experience, Reputation }
 
 public sealed record AdmiralStartDefinition {
     public required string CharacterId { get; init; }

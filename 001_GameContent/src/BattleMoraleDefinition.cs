@@ -1,9 +1,5 @@
 namespace Game.Content;
 
-/// One point on a battle morale curve: how many morale points changing by the given loss
-/// fraction is worth.
-public sealed record MoralePointDefinition(float At, float Value);
-
 /// The settings for how battle fights its way to a rout: the morale pools at which each class
 /// runs, what costs it morale, and what gives some back.
 public sealed record BattleMoraleDefinition

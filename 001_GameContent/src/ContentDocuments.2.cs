@@ -8,17 +8,3 @@ namespace Game.Content;
 public sealed record BattleTextDocument(string Id, string StartNodeId, IReadOnlyList<BattleTextNode>? Nodes = null);
 public sealed record BattleTextNode(string Id, string Label, IReadOnlyList<BattleTextAction>? Actions = null);
 public sealed record BattleTextAction(string Kind, string? Label = null, string? NextNodeId = null, string? MapVirtualPath = null);
-
-/// <summary>
-/// Each binding is optional text; how a key name is read is left to the caller.
-/// </summary>
-public sealed record BattleControlKeysDefinition(
-    string? Left,
-    string? Right,
-    string? Activate,
-    string? AxisLock,
-    string? Snap,
-    string? Back,
-    string? PauseMenu,
-    string? Save,
-    string? Load);

@@ -146,95 +146,11 @@ public sealed class AiLeaderPersonalityDefinition {
   public required float RiskAversion { get; init; }
 }
 
-/// <summary>
-/// Settings for random galaxy setup. Every required member must be present in the JSON or reading
-/// fails, and unknown or repeated property names are rejected.
-/// </summary>
-public sealed class SandboxRulesDefinition {
-  public required SandboxGalaxySizeDefinition[] Sizes { get; init; }
-  public required SandboxGalaxyShapeDefinition[] Shapes { get; init; }
-  public required string DefaultSizeId { get; init; }
-  public required string DefaultShapeId { get; init; }
-  /// <summary>
-  /// Each range carries its own Default alongside Min and Max. No ordering between them is enforced
-  /// here.
-  /// </summary>
-  public required IntRangeDefinition EmpireCount { get; init; }
-  public required IntRangeDefinition ResourcePercent { get; init; }
-  public required IntRangeDefinition ResearchCostPercent { get; init; }
-  public required IntRangeDefinition StartingCreditsPercent { get; init; }
-  /// <summary>
-  /// The default of 5 applies only when the JSON leaves the property out.
-  /// </summary>
-  public int PercentStep { get; set; } = 5;
-  public required int AuthoredFactionPercent { get; init; }
-  public required string NameSetId { get; init; }
-  /// <summary>
-  /// If the JSON omits this property it stays null, even though the type is non-nullable, so
-  /// readers must check it before use.
-  /// </summary>
-  public IntRangeDefinition ProvinceIncomeBonusPercent { get; set; } = null!;
-  public required string EmpireDescriptionKey { get; init; }
-  public required string FallenEmpireDescriptionKey { get; init; }
-  public required string MarauderDescriptionKey { get; init; }
-  public required string CrisisDescriptionKey { get; init; }
-  /// <summary>
-  /// Empty rather than null when omitted, so callers can iterate without a null check.
-  /// </summary>
-  public string[] SecondFleetRecruitmentIds { get; set; } = [];
-  public string? SecondFleetNameKey { get; init; }
-  public string[] SecondFleetBuildingIds { get; set; } = [];
-}
-
-public sealed class SandboxGalaxySizeDefinition {
-  public required string Id { get; init; }
-  public required string NameKey { get; init; }
-  public required string DescriptionKey { get; init; }
-  public required int Systems { get; init; }
-}
-
 public sealed class SandboxGalaxyShapeDefinition {
   public required string Id { get; init; }
   public required string NameKey { get; init; }
   public required string DescriptionKey { get; init; }
   public required SandboxShapePartDefinition[] Parts { get; init; }
-}
-
-public sealed class SandboxShapePartDefinition {
-  public required SandboxShapePartKind Kind { get; init; }
-  public required float Weight { get; init; }
-  /// <summary>
-  /// Omitted values keep the initializers here: one instance, outer radius 1, flatten 1, and zero
-  /// width, twist and inner radius.
-  /// </summary>
-  public int Count { get; set; } = 1;
-  public float InnerRadius { get; init; }
-  public float OuterRadius { get; set; } = 1f;
-  public float Width { get; set; }
-  public float Twist { get; init; }
-  public float Flatten { get; set; } = 1f;
-}
-
-/// <summary>
-/// Kinds are written in JSON as their member names, such as "Ring", rather than as numbers.
-/// </summary>
-[JsonConverter(typeof(JsonStringEnumConverter<SandboxShapePartKind>))]
-public enum SandboxShapePartKind {
-  Sector,
-  Cluster,
-  Ring,
-  Ellipse,
-  Radial,
-  Branch,
-  NebulaBand,
-  Wedge,
-  Lane,
-}
-
-public sealed class IntRangeDefinition {
-  public required int Min { get; init; }
-  public required int Max { get; init; }
-  public required int Default { get; init; }
 }
 
 public sealed class SettlementVisualDefinition {
@@ -282,12 +198,6 @@ public sealed class PopulationVisualThresholdDefinition {
   /// Optional. When present, all three of Start, Peak and End are required.
   /// </summary>
   public GrowthVisualDefinition? Growth { get; init; }
-}
-
-public sealed class SettlementDevelopmentDefinition {
-  public required string When { get; init; }
-  public required string Texture { get; init; }
-  public required float Scale { get; init; }
 }
 
 public sealed class GrowthVisualDefinition {

@@ -4,47 +4,6 @@ using System.IO;
 
 namespace Game.Content;
 
-/// <summary>
-/// Order matters only for Enum.IsDefined and for the scope list built from it; values read from
-/// data files are checked by name or number against this set, so renumbering can change what
-/// existing files mean.
-/// </summary>
-public enum EffectKind
-{
-    IncomePercent,
-    ResourcePercent,
-    ResearchPercent,
-    ConstructionSpeedPercent,
-    BuildingCostPercent,
-    RecruitmentCostPercent,
-    RecruitmentTurnsPercent,
-    ReplacementCostPercent,
-    AdmiralExperiencePercent,
-    FleetUpkeepPercent,
-    TradeIncomePercent,
-    RedrawCostPercent,
-    BattleDamagePercent,
-    BattleShieldPercent,
-    BattleHullPercent,
-    BattlePointDefencePercent,
-    Income,
-    Resource,
-    Growth,
-    Stability,
-    ResearchPoints,
-    BuildingSlots,
-    FleetCapacity,
-    Garrison,
-    HoldoutTurns,
-    ReplacementShips,
-    SquadronCapacity,
-    RepairShips,
-    SupplyRange,
-    SensorRange,
-    ResearchOptions,
-    ResearchOption
-}
-
 public sealed record EffectDefinition
 {
     public required EffectKind Kind { get; init; }

@@ -21,23 +21,6 @@ public sealed record EthicRulesDefinition : IContentDefinition
     public int PricePercent { get; set; } = 50;
 }
 
-public sealed record EthicAxisDefinition
-{
-    public required EthicAxis Axis { get; init; }
-    public required string NameKey { get; init; }
-    public required string PositiveNameKey { get; init; }
-    public required string StrongPositiveNameKey { get; init; }
-    public required string NegativeNameKey { get; init; }
-    public required string StrongNegativeNameKey { get; init; }
-    public required string PositiveDescriptionKey { get; init; }
-    public required string NegativeDescriptionKey { get; init; }
-    public int AgreementOpinion { get; init; }
-    public int OwnOpinion { get; init; }
-    public required EthicShiftDefinition[] Shifts { get; init; }
-    public required EthicViewRulesDefinition PositiveRules { get; init; }
-    public required EthicViewRulesDefinition NegativeRules { get; init; }
-}
-
 public sealed record EthicShiftDefinition
 {
     public required FactionPersonalityAxis Target { get; init; }

@@ -5,37 +5,6 @@ using System.IO;
 
 namespace Game.Content;
 
-/// <summary>Catalogue-owned rules for understanding a rival faction's leaders and stance.</summary>
-public sealed record FactionPersonalityRulesDefinition
-{
-    /// <summary>Identifier of this rule set.</summary>
-    public required string Id { get; init; }
-
-    /// <summary>Voices, each with one line set per situation.</summary>
-    public required FactionVoiceDefinition[] Voices { get; init; }
-
-    /// <summary>Interpretation rules used by diplomacy reports.</summary>
-    public required FactionArchetypeDefinition[] Archetypes { get; init; }
-
-    /// <summary>Interpretation used when no archetype's rules match.</summary>
-    public required string FallbackArchetypeId { get; init; }
-
-    /// <summary>Stance dispositions and trait limits.</summary>
-    public required FactionStanceRulesDefinition Stances { get; init; }
-
-    /// <summary>Insight contacts and tiers.</summary>
-    public required FactionInsightRulesDefinition Insight { get; init; }
-
-    /// <summary>Difference between leaders' points, from 1 to 100.</summary>
-    public required int LeaderDifference { get; init; }
-
-    /// <summary>Maximum number of opinion causes considered for each report, from 1 to 32.</summary>
-    public required int OpinionCauseLimit { get; init; }
-
-    /// <summary>Remembered deeds and the feeling and phrase they leave.</summary>
-    public required FactionMemoryOpinionDefinition[] Memories { get; init; }
-}
-
 /// <summary>Validates the faction personality rule sets.</summary>
 internal static class FactionPersonalityRules
 {

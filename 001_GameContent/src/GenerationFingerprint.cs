@@ -6,7 +6,7 @@ using System.Text.Json;
 namespace Game.Content;
 
 /// <summary>Definitions that identify authored visual content. Compression format is omitted so GPU format support does not change the key.</summary>
-internal static class GenerationFingerprint
+internal static partial class GenerationFingerprint
 {
 	/// <summary>
 	/// The array order is part of the hash: reordering these groups or their entries gives a

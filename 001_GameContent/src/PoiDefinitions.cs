@@ -2,9 +2,6 @@ using System.IO;
 
 namespace Game.Content;
 
-/// <summary>What battle a room showcases: rocks, wrecks, gas or a mix.</summary>
-public enum BattleWallStyle { Rocks, Wrecks, Gas, Mixed }
-
 /// <summary>One way rocks look and thread into a single gameplay wall.</summary>
 public sealed record BattleWallLookDefinition
 {

@@ -12,17 +12,6 @@ public sealed record SandboxGalaxySizeDefinition {
 	public required int DefaultMarauders { get; init; }
 }
 
-/// <summary>Galaxy shape composed of shape parts.</summary>
-public sealed record SandboxGalaxyShapeDefinition {
-	public required string Id { get; init; }
-	public required string NameKey { get; init; }
-	/// <summary>
-	/// Record equality compares this array by reference, so two shapes holding equal parts in
-	/// separate arrays are not equal.
-	/// </summary>
-	public required SandboxShapePartDefinition[] Parts { get; init; }
-}
-
 /// <summary>Sandbox galaxy setup state.</summary>
 public sealed record SandboxGalaxySettings {
 	public required string SizeId { get; init; }

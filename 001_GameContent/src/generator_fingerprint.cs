@@ -49,10 +49,4 @@ namespace Game.Content
 			new Dictionary<string, string[]>(StringComparer.Ordinal),
 			Array.Empty<string>());
 	}
-
-	/// <summary>
-	/// Texture contents enter the fingerprint by digest, so editing a texture file changes the hash
-	/// even when its path stays the same.
-	/// </summary>
-	internal sealed record TextureFingerprint(string Path, string Sha256);
 }

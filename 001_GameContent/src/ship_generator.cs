@@ -5,12 +5,6 @@ using System.Text.Json.Serialization;
 
 namespace Game.Content
 {
-	internal sealed record ModelModuleDefinition(
-		string Id,
-		string Kind,
-		string NameKey,
-		string SubstitutingObject);
-
 	/// <summary>
 	/// The "Kind" property selects the concrete record on read and is written on output, so each
 	/// Discriminator string must stay unique and unchanged or existing catalogs stop deserializing.
@@ -63,52 +57,6 @@ namespace Game.Content
 	internal sealed record ShipLateralWingDefinition : ShipHullAssemblyDefinition
 	{
 		public const string Discriminator = "LateralWing";
-	}
-
-	internal sealed record ShipHullRootDefinition
-	{
-		/// <summary>
-		/// Required members make deserialization fail when the JSON lacks them, instead of leaving
-		/// null or default values.
-		/// </summary>
-		public required string ModuleId { get; init; }
-		public required QuaternionDefinition Rotation { get; init; }
-		/// <summary>
-		/// Optional, so it is false when absent.
-		/// </summary>
-		public bool Mirrored { get; init; }
-	}
-
-	internal sealed record ShipSegmentCatalogDefinition(
-		string Id,
-		string NameKey,
-		string Lengths,
-		ShipHullAssemblyDefinition[] Assemblies);
-
-	internal sealed record ShipHullProportion(string Shape, float Weight);
-
-	internal sealed record ShipKitDefinition
-	{
-		public required string Id { get; init; }
-		public required string NameKey { get; init; }
-		public required string[] Hulls { get; init; }
-		public required string[] Engines { get; init; }
-		public required string[] LargeRequiredLateralWings { get; init; }
-		public required FloatRangeDefinition LargeLengthBreadthRatio { get; init; }
-		public required FloatRangeDefinition LargeHeightLengthRatio { get; init; }
-		public required ShipHullProportion[] HullProportions { get; init; }
-		public required ShipHullProportion[] LargeHullProportions { get; init; }
-		public required PositionDefinition MaximumExtentsInHullLengths { get; init; }
-		public required float LargeStructuralPartFraction { get; init; }
-		public required float MinimumHullLengthFraction { get; init; }
-		public required float LargeMinimumHullLengthFraction { get; init; }
-		public required float MinimumHullFootprintFraction { get; init; }
-		public required float LargeMinimumHullFootprintFraction { get; init; }
-		public required float MinimumLengthMeters { get; init; }
-		/// <summary>
-		/// Optional; null when the kit names no reference model.
-		/// </summary>
-		public string? ReferenceModelId { get; init; }
 	}
 
 	[JsonSerializable(typeof(ShipHullRootDefinition[]))]
