@@ -1,7 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
 
-using Game.Sim;
-
 namespace Game.Content;
 
 /// <summary>

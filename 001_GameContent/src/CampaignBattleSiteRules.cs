@@ -1,5 +1,4 @@
 using System.IO;
-using Game.Core;
 
 namespace Game.Content;
 

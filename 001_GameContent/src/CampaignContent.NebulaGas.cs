@@ -1,5 +1,4 @@
 using Engine;
-using Game.Simulation.Objects;
 using System.Buffers;
 
 namespace Game.Content;

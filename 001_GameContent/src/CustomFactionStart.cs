@@ -1,5 +1,4 @@
 using System.Linq;
-using Engine.Files.Loading;
 namespace Game.Content;
 
 internal static class CustomFactionStart {

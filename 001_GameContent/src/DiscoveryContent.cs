@@ -1,11 +1,5 @@
 using System.IO;
 using System.Text.Json.Serialization;
-using Game.Core.Reports;
-using Game.Data.Catalogs;
-using Game.Encounters.Definitions;
-using Game.Navigation.Definitions;
-using Game.Rules.Definitions;
-using Game.Ships.Definitions;
 
 namespace Game.Content;
 

@@ -1,5 +1,3 @@
-using Game.Map;
-using Game.Procedural;
 using Path = System.IO.Path;
 
 namespace Game.Content;

@@ -1,8 +1,6 @@
 using System.Security.Cryptography;
 using System.Text.Json;
 using System.Text.Json.Serialization;
-using Game.Map;
-using Game.Procedural;
 
 namespace Game.Content;
 

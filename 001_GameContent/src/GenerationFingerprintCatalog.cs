@@ -1,5 +1,3 @@
-using Game.Domain.Definitions;
-
 namespace Game.Content;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using System.Buffers;
 using System.Numerics;
-using Game.Simulation.Objects;
 
 namespace Game.Content;
 

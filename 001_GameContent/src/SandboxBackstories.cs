@@ -1,5 +1,4 @@
 using System.Text;
-using Game.Rules;
 
 namespace Game.Content;
 

@@ -1,12 +1,7 @@
 namespace Game.Content;
 
-using Game.Encounters;
-using Game.Rules;
 using System.Collections.Generic;
 using System.Linq;
-using Game.Construction;
-using Game.Ships;
-using RuleEngine = Game.Rules.GameEngine;
 
 /// <summary>Sandbox creation from derived reachability, adjacency and safety-distance fields.</summary>
 internal sealed record SandboxGalaxy(

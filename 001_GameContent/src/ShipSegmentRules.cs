@@ -1,5 +1,3 @@
-using Game.Math;
-
 namespace Game.Content;
 
 internal static class ShipSegmentRules

@@ -1,5 +1,4 @@
 using System.Numerics;
-using Game.Math;
 
 namespace Game.Content;
 

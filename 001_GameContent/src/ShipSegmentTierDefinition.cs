@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using Game.Math;
 
 namespace Game.Content;
 

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using Engine.Content;
 
 namespace Game.Content;
 

@@ -1,5 +1,3 @@
-using Engine.Content;
-
 namespace Game.Content;
 
 /// <summary>A campaign's narrative definition: its chapters, its events, its

@@ -1,11 +1,4 @@
 using System.Text.Json.Serialization;
-using Game.Core.Validation;
-using Game.Data;
-using Game.Factions;
-using Game.Fleets;
-using Game.Research;
-using Game.Spatial;
-using Game.Turns;
 
 namespace Game.Content;
 #region Rule Records

@@ -1,5 +1,3 @@
-using Engine.Platform;
-
 namespace Game.Content;
 
 internal sealed class StationClass (ContentCatalog content, FleetStationGenerationDefinition rules, Random random, HashSet<string> architecture) {

@@ -7,9 +7,6 @@ using System.Security.Cryptography;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.Text.Json.Serialization.Metadata;
-using Engine.IO;
-using Engine.PakFile;
-using Engine.Platform;
 
 namespace Game.Content
 {
