@@ -1,3 +1,6 @@
+using System.Numerics;
+using Engine.Math;
+
 namespace Game.Content;
 
 internal static class ShipPropulsion
