@@ -72,6 +72,11 @@ public static class ContentLoader
         DemoContentRules.Apply(content);
         GalaxyFixedLayout.Apply(content);
         ModelAssemblyGenerator.Generate(content, setup?.Seed);
+        // A campaign that takes no setup starts from the content as loaded, so its galaxy is
+        // generated here from its layout's own seed; the others are generated with their setup.
+        foreach (var entry in content.Campaigns.Entries.ToArray())
+            if (!SandboxRules.IsTemplate(entry.Definition) && !GameSetupRules.TakesSetup(content, entry.Definition))
+                GalaxyGenerator.Generate(content, entry.Definition, null);
         if (setup is not null) Start(content, setup, customFaction);
         content.Validate();
         content.GenerationFingerprint = GenerationFingerprint.Calculate(content);
