@@ -70,3 +70,24 @@ public sealed record AdmiralEventEffectDefinition
     /// </summary>
     public string? TraitId { get; init; }
 }
+
+/// <summary>
+/// One piece of a rolled backstory. A fragment with no role serves both court and naval lives.
+/// </summary>
+public sealed record AdmiralBackstoryFragmentDefinition
+{
+    public required string TextKey { get; init; }
+    public required AdmiralBackstorySlot Slot { get; init; }
+    public AdmiralBackstoryRole? Role { get; init; }
+    public bool Story { get; init; }
+}
+
+/// <summary>
+/// A written backstory for a named character or story speaker, or both.
+/// </summary>
+public sealed record AdmiralAuthoredBackstoryDefinition
+{
+    public string? CharacterId { get; init; }
+    public string? SpeakerId { get; init; }
+    public required string TextKey { get; init; }
+}

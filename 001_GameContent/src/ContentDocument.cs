@@ -238,4 +238,8 @@ public sealed record ContentDocument
     /// Gets or sets localisation key to text.
     /// </summary>
     public Dictionary<string, string> Text { get; set; } = new(StringComparer.Ordinal);
+    /// <summary>
+    /// A document with no definitions and no text.
+    /// </summary>
+    public static ContentDocument Empty { get; } = new() { SchemaVersion = 1 };
 }
