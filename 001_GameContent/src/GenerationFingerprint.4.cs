@@ -165,4 +165,37 @@ internal static partial class GenerationFingerprint
     /// </summary>
     private static string PlanetShaderVariationFingerprint(PlanetShaderVariationDefinition value)
      => Hash(new PlanetShaderVariationFingerprintPayload(SchemaVersion, value, PlanetShaderVariationFingerprintSignature));
+
+    /// <summary>
+    /// Each names the generator its fingerprint keys, so two kinds of output never share a key even
+    /// for the same definitions; changing one rebuilds only that kind.
+    /// </summary>
+    private const string PlanetShaderSignature = "planet-shader";
+    private const string PlanetMeshSignature = "planet-mesh";
+    private const string ShipKitVisualSignature = "ship-kit-visual";
+    private const string ShipKitCollisionSignature = "ship-kit-collision";
+    private const string ShipCollectionSignature = "ship-collection";
+    private const string PlanetShaderVariationFingerprintSignature = "planet-shader-variation";
+
+    /// <summary>Upper-case hex SHA-256 of the payload's JSON, the same form Calculate gives.</summary>
+    private static string Hash<T>(T payload)
+        => Convert.ToHexString(SHA256.HashData(JsonSerializer.SerializeToUtf8Bytes(payload, JsonOptions)));
 }
+
+internal sealed record PlanetVisualFingerprintPayload(int SchemaVersion, PlanetDefinition Planet,
+    PlanetShaderVariationDefinition ShaderVariation, string ShaderVariationFingerprint, int CatalogSeed, string Signature);
+
+internal sealed record PlanetMeshFingerprintPayload(int SchemaVersion, PlanetDefinition Planet, float MaximumAltitudeOffsetU,
+    int HeightmapWidth, int HeightmapHeight, int UsedHeightmapWidth, int UsedHeightmapHeight, string Signature);
+
+internal sealed record ShipKitVisualFingerprintPayload(int SchemaVersion, ShipKitDefinition Kit, IEnumerable<ModelDefinition> Models,
+    IEnumerable<TextureFingerprint> Textures, string Signature);
+
+internal sealed record ShipKitCollisionFingerprintPayload(int SchemaVersion, ShipKitDefinition Kit, IEnumerable<ModelDefinition> Models,
+    IEnumerable<ModelModuleDefinition> Modules, ShipSegmentCatalogDefinition Catalog, IEnumerable<FactionDesignFingerprint> Factions,
+    IEnumerable<TextureFingerprint> Textures, string Signature);
+
+internal sealed record ShipCollectionFingerprintPayload(int SchemaVersion, ShipSegmentCatalogDefinition Catalog,
+    IEnumerable<FactionDesignFingerprint> Factions, string Signature);
+
+internal sealed record PlanetShaderVariationFingerprintPayload(int SchemaVersion, PlanetShaderVariationDefinition ShaderVariation, string Signature);

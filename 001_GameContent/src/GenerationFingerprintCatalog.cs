@@ -5,7 +5,7 @@ namespace Game.Content;
 /// <summary>
 /// Each property is get-only, so callers fill or clear these tables but cannot replace them.
 /// </summary>
-public sealed class GenerationFingerprintCatalog
+internal sealed class GenerationFingerprintCatalog
 {
     /// <summary>
     /// Keys compare with StringComparer.OrdinalIgnoreCase, so "Ship_A" and "ship_a" are one entry;

@@ -12,6 +12,12 @@ namespace Game.Content;
 [JsonSerializable(typeof(ShipKitDefinition[]))]
 [JsonSerializable(typeof(ShipSegmentCatalogDefinition[]))]
 [JsonSerializable(typeof(FactionDesignFingerprint[]))]
+[JsonSerializable(typeof(PlanetVisualFingerprintPayload))]
+[JsonSerializable(typeof(PlanetMeshFingerprintPayload))]
+[JsonSerializable(typeof(ShipKitVisualFingerprintPayload))]
+[JsonSerializable(typeof(ShipKitCollisionFingerprintPayload))]
+[JsonSerializable(typeof(ShipCollectionFingerprintPayload))]
+[JsonSerializable(typeof(PlanetShaderVariationFingerprintPayload))]
 internal sealed partial class GenerationFingerprintJsonContext : JsonSerializerContext
 {
 }
