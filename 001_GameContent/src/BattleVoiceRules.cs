@@ -101,11 +101,11 @@ internal static class BattleVoiceRules
                     && situations.Add(situation.Situation), source,
                 "Each situation needs a known name and occurs once.");
             // The speaker depends on the numeric order of the enum. Situations valued 8 or less
-            // belong to Missile, and higher ones belong to Grid. Inserting or reordering enum
+            // belong to Unit, and higher ones belong to Commander. Inserting or reordering enum
             // members moves situations between speakers.
             var expectedSpeaker = (int)situation.Situation <= 8
-                ? BattleVoiceSpeaker.Missile
-                : BattleVoiceSpeaker.Grid;
+                ? BattleVoiceSpeaker.Unit
+                : BattleVoiceSpeaker.Commander;
             Require(situation.Speaker == expectedSpeaker, source,
                 $"Situation '{situation.Situation}' is spoken by the {expectedSpeaker}.");
             Require(float.IsFinite(situation.CooldownSeconds)

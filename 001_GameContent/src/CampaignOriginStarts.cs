@@ -20,7 +20,7 @@ internal static class CampaignOriginStarts
         {
             var faction = content.Factions[campaign.FactionIds[owner]];
             // Only factions of the Minor role take an origin here.
-            if (faction.Role != FactionKind.Minor) continue;
+            if (faction.Role != FactionRole.Minor) continue;
             var policy = campaign.Ai.FirstOrDefault(p => p.Owner == owner);
             var personality = policy?.Personality ?? new();
             // Owner 0 uses the setup's chosen origin when given; otherwise the faction's fixed

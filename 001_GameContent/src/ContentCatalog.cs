@@ -231,7 +231,7 @@ public sealed class ContentCatalog
     {
         // Normal vision never uses a palette. For other visions the first matching palette in
         // table order is returned, or null if none is defined.
-        if (vision == ColorVision.Normal) return null;
+        if (vision == ColorVision.Standard) return null;
         foreach (var entry in ColorVisionPalettes.Entries)
             if (entry.Definition.Vision == vision) return entry.Definition;
         return null;

@@ -100,6 +100,10 @@ public enum SkirmishLayoutShape
     Siege,
     Open,
     Holdout,
+    Gates,
+    Pools,
+    Breakthrough,
+    Deathmatch,
 }
 
 /// <summary>Play loop.</summary>
@@ -216,6 +220,10 @@ public enum FactionRole
     FallenEmpire,
     Marauder,
     Crisis,
+    Political,
+    Sandbox,
+    Player,
+    Minor,
 }
 
 /// <summary>Civil or naval growth.</summary>
@@ -551,4 +559,13 @@ public enum MapObjectRole
     [JsonStringEnumMemberName("CentralStation")]
     Starbase,
     Planet,
+    Marker,
+    Independent,
+    Terrain,
+    System,
+    Enemy,
+    Facility,
+    Hazard,
+    Station,
+    None,
 }

@@ -236,7 +236,7 @@ static class GalaxyBuildingTemplate
         {
             Id = identity, SystemId = system.Id, NameKey = site.NameKey,
             DescriptionKey = site.DescriptionKey,
-            Role = building.ProvidesShipyard ? MapObjectRole.Shipyard : MapObjectRole.Structure,
+            Role = building.ProvidesShipyard ? MapObjectRole.Shipyard : MapObjectRole.Building,
             ModelId = model.ModelId, ConstructionModelId = model.ConstructionModelId,
             AlignConstruction = true,
             Offset = rules is null

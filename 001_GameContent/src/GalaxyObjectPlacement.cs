@@ -52,7 +52,7 @@ internal static class GalaxyObjectPlacement
     /// <summary>
     /// Pieces are not solid on their own; their volume is counted in the core's structure radius.
     /// </summary>
-    private static bool Solid(MapObjectDefinition item) => item.Role != MapObjectRole.Environment && item.Opacity > 0 && !Piece(item);
+    private static bool Solid(MapObjectDefinition item) => item.Role != MapObjectRole.Background && item.Opacity > 0 && !Piece(item);
     internal static bool Piece(MapObjectDefinition item) => item.LandmarkStep > 0 && !item.LandmarkCore;
     // Match the runtime structure volume: a landmark core and every connected piece.
     private static float StructureRadius(ContentCatalog content, MapObjectDefinition[] objects, int core)

@@ -13,20 +13,20 @@ public static class PersonalityAxisValues
 
     /// <summary>
     /// These checks rely on the enum order: traits up to Patience, then weights up to RaidWeight,
-    /// then ethics from Xenophobe on. A new member must go in the right block.
+    /// then ethics from Authority on. A new member must go in the right block.
     /// </summary>
     public static bool IsTrait(FactionPersonalityAxis axis) => axis <= FactionPersonalityAxis.Patience;
 
     public static bool IsWeight(FactionPersonalityAxis axis)
         => axis > FactionPersonalityAxis.Patience && axis <= FactionPersonalityAxis.RaidWeight;
 
-    public static bool IsEthic(FactionPersonalityAxis axis) => axis >= FactionPersonalityAxis.Xenophobe;
+    public static bool IsEthic(FactionPersonalityAxis axis) => axis >= FactionPersonalityAxis.Authority;
 
     /// <summary>
-    /// The ethic index is its distance from Xenophobe, so EthicAxis must list ethics in the same
+    /// The ethic index is its distance from Authority, so EthicAxis must list ethics in the same
     /// order as the enum.
     /// </summary>
-    public static EthicAxis Ethic(FactionPersonalityAxis axis) => (EthicAxis)(axis - FactionPersonalityAxis.Xenophobe);
+    public static EthicAxis Ethic(FactionPersonalityAxis axis) => (EthicAxis)(axis - FactionPersonalityAxis.Authority);
 
     /// <summary>
     /// Returns the stored value without clamping, so a definition loaded outside the limits reads

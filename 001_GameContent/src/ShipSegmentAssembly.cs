@@ -20,7 +20,7 @@ internal static class ShipSegmentAssembly
     {
         stationCount = 0;
         var complexity = ShipSilhouetteRules.FamilyComplexity(kit, lengthMeters, rules);
-        var capital = scale.Tier >= ShipSizeTier.Monitor;
+        var capital = scale.Tier >= ShipClassTier.Capital;
         var pool = Pool(catalogue, complexity, capital);
         var keel = new KeelProfile(pool);
         var anchors = pool

@@ -42,14 +42,14 @@ public sealed record StoryChoiceDefinition
     public StoryEffectDefinition[] Effects { get; set; } = Array.Empty<StoryEffectDefinition>();
     public string? ResultKey { get; init; }
     /// <summary>
-    /// Only unconditional AddCredits effects count, since conditional ones may never apply. Gains
+    /// Only unconditional Credits effects count, since conditional ones may never apply. Gains
     /// offset losses before the sign flip.
     /// </summary>
     public long CreditCost()
     {
         long total = 0;
         foreach (var e in Effects)
-            if (e.Kind == StoryEffectKind.AddCredits && e.Conditions.Length == 0)
+            if (e.Kind == StoryEffectKind.Credits && e.Conditions.Length == 0)
                 total += e.Amount;
         // A net gain or zero yields 0; a net loss yields its size. Example: effects of -50 and +20
         // give total -30, so cost 30.
