@@ -83,7 +83,7 @@ internal static class PlanetAppearanceRules
 public sealed record PlanetDefinition : IContentDefinition
 {
     public required string Id { get; init; }
-    public PlanetRingDefinition? Ring { get; init; }
+    public PlanetRingDefinition? Ring { get; set; }
     public required string ModelId { get; init; }
     public string Kind { get; init; } = "terrestrial";
     public string? CloudModelId { get; init; }

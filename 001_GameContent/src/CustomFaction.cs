@@ -178,7 +178,7 @@ internal static class CustomFactionGenerator
             SupplyLossTolerancePercent = personality.SupplyLossTolerancePercent.Sample(random), AssaultOddsPercent = personality.AssaultOddsPercent.Sample(random),
             FallbackOddsPercent = personality.FallbackOddsPercent.Sample(random), RecoveryFullPercent = personality.RecoveryFullPercent.Sample(random)
         };
-        return rules.PlanWeightPercent is { } spread ? generated with { Weights = Weights(spread, random) } : generated;
+        return personality.PlanWeightPercent is { } spread ? generated with { Weights = Weights(spread, random) } : generated;
     }
 
     private static FactionPlanWeights Weights(IntRangeDefinition spread, Random random)

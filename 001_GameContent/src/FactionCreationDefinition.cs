@@ -47,35 +47,35 @@ public sealed record FactionCreationDefinition
     {
         get;
         init;
-    } = new();
+    }
 
     /// <summary>Sets likely ship roles and starter counts for each home yard.</summary>
     public required FactionCreationRecruitmentWeights RecruitmentWeights
     {
         get;
         init;
-    } = new();
+    }
 
     /// <summary>Sets starting defence balance, turret roles, and fighter posture.</summary>
     public required FactionCreationDefenceWeights DefenceWeights
     {
         get;
         init;
-    } = new();
+    }
 
     /// <summary>Chooses how many captains and fleet flagships this faction begins with.</summary>
     public required FactionCreationOfficers Officers
     {
         get;
         init;
-    } = new();
+    }
 
     /// <summary>Provides every strength, mood, policy, denial, and fleet-size number.</summary>
     public required CampaignAiDefinition Policy
     {
         get;
         init;
-    } = new();
+    }
 
     /// <summary>Adds ready-made openness, payments, build speeds, and enemy pricing.</summary>
     public FactionCreationDiplomacy Diplomacy

@@ -243,7 +243,7 @@ internal sealed class FleetStationDesignGenerator
         {
             // Functions are added before cores, and each core minimum is sampled once per share
             // and applied to every module of that function.
-            station.AddFunction(share, designated: true);
+            station.AddFunction(share, sampleMaximum: true);
         }
 
         foreach (var share in fleet.Cores)

@@ -44,7 +44,7 @@ internal static class GalaxyFleetArrivalPlacement
                 arrival + new Vector3(offset.X, 0, offset.Z), bodyRadius,
                 campaign.FleetAppearance.BerthGap,
                 campaign.FleetAppearance.ClearanceDirections, clearance,
-                intervals, verticalBand: false) - arrival;
+                intervals, verticalOnly: false) - arrival;
             systems[systemIndex] = system with
             {
                 FleetArrivalOffset = new(selected.X, selected.Y, selected.Z)
@@ -71,7 +71,7 @@ internal static class GalaxyFleetArrivalPlacement
                     arrival, bodyRadius,
                     campaign.FleetAppearance.BerthGap,
                     campaign.FleetAppearance.ClearanceDirections, clearance,
-                    intervals, verticalBand: false);
+                    intervals, verticalOnly: false);
             }
             int[] selectedPoints = GalaxyArrivalSelection.Select(content, campaign,
                 candidatePoints);

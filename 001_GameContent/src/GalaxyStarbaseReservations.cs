@@ -17,7 +17,7 @@ internal static partial class GalaxyStarbaseReservations
 		// Only generated visual layouts with a star base claim ground; otherwise nothing is placed
 		// or reported.
 		if (campaign.Starbase is null || campaign.GalaxyLayout?.VisualGenerationId is null) { return []; }
-		var obstacles = CampaignMapClearance.Build(content, campaign, closed: true).ToList();
+		var obstacles = CampaignMapClearance.Build(content, campaign, buildingSites: true).ToList();
 		float arrival = CampaignMapClearance.ArrivalRadius(campaign)
 			+ campaign.FleetAppearance.BerthGap;
 		foreach (CampaignSystemDefinition system in campaign.Systems)

@@ -14,7 +14,7 @@ public sealed record ModelAssemblyDefinition
     /// <summary>Named player work assigned to attached processing and production candidates.</summary>
     public FleetStationFunctionShareDefinition[] Functions { get; set; } = [];
     /// <summary>Optional final compiled part-count range.</summary>
-    public IntRangeDefinition Parts { get; init; } = new();
+    public IntRangeDefinition Parts { get; init; }
     /// <summary>Constructor-only replacements for exact source paths ending with the key.</summary>
     public Dictionary<string, string> SourceOverrides { get; set; } =
         new(StringComparer.Ordinal);

@@ -15,7 +15,7 @@ internal static class ModelAssemblyGenerator
             content.ModelInstances.Register(entry);
             // The grown path resolves the seed itself; the slot builder receives the nullable seed
             // and falls back to the definition seed internally.
-            var result = model.Assembly.Grown ? content.ModelInstances.Grow(entry, model, seed ?? model.Assembly.Seed)
+            var result = model.Assembly.Grown ? content.ModelInstances.Grow(entry, model, seed ?? model.Assembly.Seed, null)
                 : ModelAssemblyBuilder.Build(content, model, entry.Source, seed);
             content.Models.ReplaceGenerated(result);
             foreach (var stage in model.BuildStages)

@@ -14,5 +14,5 @@ internal sealed record SandboxGalaxy(
     FactionDefinition[] Factions,
     CharacterDefinition[] Characters,
     Dictionary<string, string> Text,
-    (string Saturated, string Pressure, string Habitable)[] Doctrines,
+    (string FactionId, string Civil, string Naval)[] Doctrines,
     SandboxPreviewHome[] Homes);

@@ -433,11 +433,11 @@ public static class SandboxGeneration
                     ? CustomFactionGenerator.Random(own, "start")
                     : VisualRandom.For(setup.Seed, slot.FactionId, "start");
                 var start = CustomFactionStart.Sample(custom, random);
-                (sites, reserves) = (start.Sites, start.StartingCredits);
+                (sites, reserves) = (start.Holdings, start.Credits);
                 fleets.Add(new()
                 {
                     Id = $"{slot.FactionId}.fleet.0", NameKey = custom.HomeFleetNameKey,
-                    SystemId = capitalId, Owner = owner, RecruitmentIds = [start.RecruitmentId],
+                    SystemId = capitalId, Owner = owner, RecruitmentIds = [start.Officer],
                 });
                 // The second fleet's recruit is drawn from its own strand.
                 var secondRules = template.Sandbox!;

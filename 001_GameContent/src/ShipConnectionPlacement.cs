@@ -31,7 +31,7 @@ internal static class ShipConnectionPlacement
     }
 
     internal static ShipDesignPlacement Attach(ContentCatalog content, ShipModuleConnection joint,
-        ShipDesignPlacement parent, int parentIndex, float progress)
+        ShipDesignPlacement parent, int parentIndex, float progress = 0)
         => Attach(content.ModelModules[joint.ChildModuleId], joint, parent, parentIndex, progress);
 
     private static ShipDesignPlacement Attach(ModelModuleDefinition module, ShipModuleConnection joint,
@@ -52,7 +52,7 @@ internal static class ShipConnectionPlacement
     }
 
     internal static bool Blocked(ShipKitDefinition kit, List<ShipDesignPlacement> placed,
-        ShipDesignPlacement candidate, bool structural)
+        ShipDesignPlacement candidate, bool structural = false)
     {
         // placed[0] is taken as the hull; all extent limits are multiples of its length.
         var hull = placed[0].HalfSize.Z * 2f;

@@ -3,7 +3,7 @@ using System.Numerics;
 namespace Game.Content;
 
 /// <summary>The posed module used while a ship outline is being selected and validated.</summary>
-internal readonly record struct ShipDesignPlacement(
+internal record struct ShipDesignPlacement(
     ModelModuleDefinition Module,
     Vector3 Position,
     float Scale,
@@ -11,7 +11,7 @@ internal readonly record struct ShipDesignPlacement(
     float Progress,
     bool Mirrored = false)
 {
-    internal Quaternion Rotation { get; init; } = Quaternion.Identity;
+    internal Quaternion Rotation { get; set; } = Quaternion.Identity;
 
     internal int Depth { get; init; }
 

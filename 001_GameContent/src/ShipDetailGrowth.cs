@@ -130,7 +130,7 @@ internal static class ShipDetailGrowth
                         optionalEquipment ? 0.7f : 0.35f);
                     if (fittingScale < 0.85f)
                     {
-                        float fittedContact = ShipFittingSeat.Contact(gap, support);
+                        Vector3 fittedContact = ShipFittingSeat.Contact(gap, support);
                         gap = ShipFittingSeat.Shrink(gap, fittedContact, fittingScale);
                     }
                     bool paired = ShipConnectionPlacement.IsPair(gap);

@@ -80,7 +80,7 @@ internal static class ShipFittingScale
 			if (copies <= 0) continue;
 			// The stream is keyed by module and position, with X unsigned, so mirrored twins draw
 			// the same sizes.
-			UniformVariantStream sizes = VisualRandom.For(seed, string.Create(CultureInfo.InvariantCulture, $"{axial.Module.Id}:{MathF.Abs(axial.Position.X):0.###}:{axial.Position.Y:0.###}:{axial.Position.Z:0.###}"), "tile");
+			Random sizes = VisualRandom.For(seed, string.Create(CultureInfo.InvariantCulture, $"{axial.Module.Id}:{MathF.Abs(axial.Position.X):0.###}:{axial.Position.Y:0.###}:{axial.Position.Z:0.###}"), "tile");
 			float forward = 0, rearward = 0;
 			// Copies alternate rear then front, with two spare tries for steps that fall off the
 			// support.

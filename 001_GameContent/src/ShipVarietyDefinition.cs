@@ -11,17 +11,17 @@ public sealed record ShipVarietyDefinition
     /// Each range's default sits inside the bounds that Validate checks. Changing a default past
     /// those bounds makes the built-in values fail.
     /// </summary>
-    public FloatRangeDefinition FeaturedShare { get; set; } = new(Lower: 0.25f, Upper: 0.45f);
+    public FloatRangeDefinition FeaturedShare { get; set; } = new(Minimum: 0.25f, Maximum: 0.45f);
 
-    public FloatRangeDefinition FeaturedWeight { get; set; } = new(Lower: 3f, Upper: 6f);
+    public FloatRangeDefinition FeaturedWeight { get; set; } = new(Minimum: 3f, Maximum: 6f);
 
-    public FloatRangeDefinition FitTolerance { get; set; } = new(Lower: 0.3f, Upper: 0.7f);
+    public FloatRangeDefinition FitTolerance { get; set; } = new(Minimum: 0.3f, Maximum: 0.7f);
 
-    public FloatRangeDefinition SecondaryStackPresence { get; set; } = new(Lower: 0.3f, Upper: 0.65f);
+    public FloatRangeDefinition SecondaryStackPresence { get; set; } = new(Minimum: 0.3f, Maximum: 0.65f);
 
-    public FloatRangeDefinition TileSpacing { get; set; } = new(Lower: 1f, Upper: 1.6f);
+    public FloatRangeDefinition TileSpacing { get; set; } = new(Minimum: 1f, Maximum: 1.6f);
 
-    public FloatRangeDefinition TilePresence { get; set; } = new(Lower: 0.5f, Upper: 0.9f);
+    public FloatRangeDefinition TilePresence { get; set; } = new(Minimum: 0.5f, Maximum: 0.9f);
 
     /// <summary>
     /// Source and the dotted key name the setting in failure messages. The bounds passed here are
