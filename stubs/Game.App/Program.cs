@@ -41,24 +41,28 @@ try
         $"{content.Campaigns.Count} campaign(s), {content.Factions.Count} faction(s), {content.Ships.Count} ship(s).");
 
     var sandbox = content.Campaigns.Entries.First(entry => entry.Definition.Sandbox is not null).Definition;
-    var sandboxSetup = GameSetupRules.Default(content, sandbox.Id, Seed)!;
-    log.WriteLine($"Default setup of '{sandbox.Id}': {sandboxSetup.Mode}, seed {sandboxSetup.Seed}, galaxy {sandboxSetup.Galaxy!.SizeId}/{sandboxSetup.Galaxy.ShapeId}, {sandboxSetup.Galaxy.EmpireCount} empire(s).");
-    var preview = SandboxGeneration.Preview(content, sandboxSetup, null);
+    var setup = GameSetupRules.Default(content, sandbox.Id, Seed)!;
+    log.WriteLine($"Default setup of '{sandbox.Id}': {setup.Mode}, seed {setup.Seed}, galaxy {setup.Galaxy!.SizeId}/{setup.Galaxy.ShapeId}, {setup.Galaxy.EmpireCount} empire(s).");
+    var preview = SandboxGeneration.Preview(content, setup, null);
     log.WriteLine($"Sandbox preview: radius {preview.Radius:0}, {preview.Systems.Length} system(s), {preview.Provinces.Length} province(s), {preview.Homes.Length} home(s).");
 
-    var campaign = content.Campaigns.Entries.First(entry => entry.Definition.Sandbox is null && GameSetupRules.TakesSetup(content, entry.Definition.Id)).Definition;
-    var setup = GameSetupRules.Default(content, campaign.Id, Seed)!;
     var game = ContentLoader.Load(data, mods, setup: setup);
-    var galaxy = game.Campaigns[campaign.Id];
-    log.WriteLine($"Campaign galaxy '{galaxy.Id}' from seed {setup.Seed}: {galaxy.Systems.Length} system(s), {galaxy.Provinces.Length} province(s), player '{setup.PlayerFactionId}'.");
+    var generated = game.Campaigns[sandbox.Id];
+    log.WriteLine($"New game of '{sandbox.Id}': {generated.Systems.Length} system(s), {generated.Provinces.Length} province(s), {generated.FactionIds.Length} empire(s).");
 
-    var faction = game.Factions[setup.PlayerFactionId!];
-    var shipId = faction.ShipDesigns.Length > 0 ? faction.ShipDesigns[0].ShipId : game.Ships.Entries.First().Definition.Id;
-    var shipClass = game.GenerateShipClass(faction.Id, shipId, Seed, null);
-    var model = game.Models[shipClass];
-    log.WriteLine($"Ship class '{shipClass}': {model.Parts.Length} part(s), {model.Engines.Length} engine(s).");
+    // A campaign that takes no setup has its galaxy generated at load, from its layout's seed.
+    var campaign = content.Campaigns.Entries.Select(entry => entry.Definition)
+        .First(item => item.Sandbox is null && !GameSetupRules.TakesSetup(content, item.Id));
+    log.WriteLine($"Campaign galaxy '{campaign.Id}' from seed {campaign.GalaxyLayout!.Seed}: {campaign.Systems.Length} system(s), " +
+        $"{campaign.Provinces.Length} province(s), {content.MapScenes.Entries.Where(entry => entry.Definition.CampaignId == campaign.Id).Sum(entry => entry.Definition.Objects.Length)} map object(s).");
 
-    log.WriteLine("Generation fingerprint: " + game.GenerationFingerprint);
+    var faction = content.Factions[campaign.FactionIds[0]];
+    var shipId = faction.ShipDesigns.Length > 0 ? faction.ShipDesigns[0].ShipId : content.Ships.Entries.First().Definition.Id;
+    var shipClass = content.GenerateShipClass(faction.Id, shipId, Seed, null);
+    var model = content.Models[shipClass];
+    log.WriteLine($"Ship class '{shipClass}' of '{faction.Id}': {model.Parts.Length} part(s), {model.Engines.Length} engine(s).");
+
+    log.WriteLine("Generation fingerprint: " + content.GenerationFingerprint);
     return 0;
 }
 catch (Exception error) when (error is InvalidDataException or IOException)
