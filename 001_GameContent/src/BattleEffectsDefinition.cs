@@ -42,7 +42,7 @@ public sealed record BattleEffectsDefinition
     public IEnumerable<string> TextureIds()
         => new[] { Lighting.Model.EnvironmentTextureId, Ships.EngineGlow.GlowTextureId, Mounts.BayTextureId, Launches.FlareTextureId, Launches.StreakTextureId,
                    Ships.HullLights.TextureId, Ships.HullLights.ThrusterTextureId, Ships.EnginePlume?.TextureId }
-            .Concat(Sheets.SelectMany(sheet => [sheet.TextureId, .. sheet.TextureIds ?? Array.Empty<string>()]))
+            .Concat(Sheets.SelectMany<CampaignEffectSheetDefinition, string?>(sheet => [sheet.TextureId, .. sheet.TextureIds ?? Array.Empty<string>()]))
             .Concat(Deaths.Textures()).Concat(ReactorBlasts.Textures()).Concat(Shields.Textures()).Concat(Hits.Textures())
             .Concat(Jumps.Textures()).Concat(Fires.Textures())
             .Concat(Projectiles.SelectMany(projectile => projectile.Textures()))

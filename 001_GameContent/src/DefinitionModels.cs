@@ -128,6 +128,12 @@ public sealed class HullDefinition {
   public required string ValidationRule { get; init; }
 }
 
+/// <summary>
+/// One node of a hull, as HullDefinition.Nodes lists them.
+/// </summary>
+public sealed class NodeDefinition {
+}
+
 public sealed class GameModeDefinition {
   public required string Id { get; init; }
   public required string NameKey { get; init; }

@@ -46,4 +46,24 @@ namespace Game.Content
 			new Dictionary<string, string[]>(StringComparer.Ordinal),
 			Array.Empty<string>());
 	}
+
+	/// <summary>
+	/// The kinds of raster map a planet is generated with, the keys of
+	/// GenerationFingerprintPlan.RasterMapOptions.
+	/// </summary>
+	internal enum PlanetMapKind
+	{
+	}
+
+	/// <summary>Settings for one raster map of a planet.</summary>
+	internal sealed record PlanetMapGenerationOptions;
+
+	/// <summary>Settings for one vector map.</summary>
+	internal sealed record MapGenerationOptions;
+
+	/// <summary>The textures of one model, as they enter the fingerprint.</summary>
+	internal sealed record ModelTexturePackDefinition;
+
+	/// <summary>The ship designs of one faction, as they enter the fingerprint.</summary>
+	internal sealed record FactionDesignDefinition;
 }
