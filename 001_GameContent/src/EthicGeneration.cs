@@ -126,6 +126,39 @@ public static class EthicGeneration
     }
 
     /// <summary>
+    /// Draws a faction's ethics with the given random: the whole point budget is spent one side
+    /// of an axis at a time, a side taking two points at the table's strong percent while two
+    /// remain.
+    ///
+    /// The cue counts how many factions already hold each side, indexed as a use; a side held by
+    /// n weighs 1 / (n + 1), so generated factions lean to the sides the others leave open.
+    /// </summary>
+    public static EthicPositions Sample(EthicRulesDefinition rules, Random random, int[]? cue)
+    {
+        EthicPositions ethics = EthicPositions.None;
+        int remaining = rules.PointBudget;
+        List<(EthicAxis axis, bool positive)> open =
+            [.. rules.Axes.SelectMany(axis => new[] { (axis.Axis, true), (axis.Axis, false) })];
+        while (remaining > 0 && open.Count > 0)
+        {
+            double[] weights = [.. open.Select(use => 1.0 / (1 + (cue?[Use(use.axis, use.positive)] ?? 0)))];
+            // Subtracts weights until the roll drops below zero; the last open side is the guard.
+            double roll = random.NextDouble() * weights.Sum();
+            int chosen = 0;
+            while (chosen < open.Count - 1 && (roll -= weights[chosen]) >= 0)
+                chosen++;
+            (EthicAxis axis, bool positive) = open[chosen];
+            int points = remaining >= 2 && random.Next(100) < rules.StrongPercent ? EthicPositions.Strongest : 1;
+            ethics = ethics.With(axis, positive ? points : -points);
+            remaining -= points;
+            // An axis holds one side only.
+            open.RemoveAll(use => use.axis == axis);
+        }
+
+        return ethics;
+    }
+
+    /// <summary>
     /// The ethics of a faction created by hand.
     /// </summary>
     public static EthicPositions Created(ContentCatalog content, CustomFactionDefinition definition)

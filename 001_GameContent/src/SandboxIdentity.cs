@@ -255,7 +255,7 @@ internal static class SandboxIdentity
             : found;
     }
 
-    private static int Pick(int[] weights, System.Random random)
+    internal static int Pick(int[] weights, System.Random random)
     {
         int total = 0;
         foreach (int weight in weights)
