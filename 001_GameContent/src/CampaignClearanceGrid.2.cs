@@ -13,6 +13,8 @@ sealed partial class CampaignClearanceGrid
     {
         CampaignClearancePlacement.Validate(radius, gap, directions, gathered.Length, _intervals.Length);
         target = preferred;
+        // The gathered ball holds every sphere that can touch the preferred point.
+        if (CampaignClearancePlacement.IsClear(preferred, radius, gap, gathered)) return true;
         float best = float.PositiveInfinity;
         for (int i = 0; i < directions; i++)
         {
@@ -51,6 +53,7 @@ public static partial class CampaignClearancePlacement
         // The same proven distance as in Candidates: beyond it the near set cannot be trusted.
         float required = float.IsPositiveInfinity(reach) ? reach : reach - (radius + gap + largestRadius) - (0.001f * reach + 1f);
         if (!(required > 0f)) near = all;
+        if (IsClear(preferred, radius, gap, all)) return preferred;
         Vector3 found = preferred;
         float best = float.PositiveInfinity;
         for (int i = 0; i < (verticalOnly ? 2 : directions); i++)
@@ -65,8 +68,7 @@ public static partial class CampaignClearancePlacement
                 occupied = Occupied(preferred, direction, radius, gap, obstacles, intervals);
                 distance = ClearDistance(intervals[..occupied], 0f);
             }
-            // The nearest clear spot wins; a clear preferred point gives distance 0 on every
-            // direction and is returned as it is.
+            // The nearest clear spot wins.
             if (distance >= best || !IsClear(preferred + direction * distance, radius, gap, obstacles)) continue;
             best = distance;
             found = preferred + direction * distance;

@@ -11,7 +11,7 @@ internal static class GalaxyPlaces
     internal static void Generate(ContentCatalog content, CampaignDefinition campaign)
     {
         var rules = campaign.Places;
-        var seed = campaign.GalaxyLayout.Seed;
+        var seed = campaign.GalaxyLayout!.Seed;
         var systems = campaign.Systems.ToArray();
         var positions = systems.Select(system => new Vector3(system.Position.X, system.Position.Y, system.Position.Z)).ToArray();
         for (var index = 0; index < systems.Length; index++)
@@ -75,7 +75,7 @@ internal static class GalaxyPlaces
         CampaignSystemDefinition[] systems, Vector3[] positions)
     {
         var rules = campaign.Places;
-        var random = VisualRandom.For(campaign.GalaxyLayout.Seed, campaign.Id, "landmarks");
+        var random = VisualRandom.For(campaign.GalaxyLayout!.Seed, campaign.Id, "landmarks");
         var pool = content.Landmarks.Entries.Select(entry => entry.Definition)
             .Where(landmark => !systems.Any(system => system.LandmarkId == landmark.Id)).ToList();
         var wanted = systems.Length / rules.SystemsPerLandmark.Sample(random) - systems.Count(system => system.LandmarkId != null);

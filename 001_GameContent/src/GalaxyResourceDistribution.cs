@@ -14,7 +14,7 @@ internal static class GalaxyResourceDistribution
 	/// </summary>
 	internal static CampaignDefinition Generate(CampaignDefinition campaign)
 	{
-		GalaxyResourceDistributionDefinition[] rules = campaign.GalaxyLayout.ResourceDistribution;
+		GalaxyResourceDistributionDefinition[] rules = campaign.GalaxyLayout!.ResourceDistribution;
 		if (rules.Length == 0) { return campaign; }
 		// Seed XOR a fixed constant, like the resource shuffle that follows, keeps this order apart
 		// from the other seed-driven streams.

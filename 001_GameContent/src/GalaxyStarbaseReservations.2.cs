@@ -35,7 +35,7 @@ internal static partial class GalaxyStarbaseReservations
 				if (distance >= nearest
 					|| !Inside(candidate, definition.Boundary)
 					|| !NearestSystemBelongs(campaign, definition, candidate)
-					|| !CampaignClearancePlacement.IsClear(candidate, radius, campaign.GalaxyLayout.BuildingSiteGap, obstacles)) { continue; }
+					|| !CampaignClearancePlacement.IsClear(candidate, radius, campaign.GalaxyLayout!.BuildingSiteGap, obstacles)) { continue; }
 				nearest = distance;
 				place = candidate;
 			}
