@@ -21,7 +21,7 @@ internal static class GalaxyPlanetVariation
             {
                 Systems = [.. campaign.Systems.Select(system => system with
                 {
-                    PlanetId = Vary(content, campaign, system.PlanetId, system.Id + ".planet", variation, layers).Id,
+                    PlanetId = Vary(content, campaign, system.PlanetId, $"{campaign.Id}.{system.Id}.planet", variation, layers).Id,
                 })],
             });
             return;
@@ -33,7 +33,7 @@ internal static class GalaxyPlanetVariation
             {
                 if (string.IsNullOrEmpty(item.PlanetId)) return item;
                 var shared = content.Planets[item.PlanetId];
-                var planet = Vary(content, campaign, item.PlanetId, item.Id + ".planet", variation, layers);
+                var planet = Vary(content, campaign, item.PlanetId, $"{campaign.Id}.{item.Id}.planet", variation, layers);
                 // An object drawn with its planet's own model follows the varied model; one with a
                 // model of its own keeps it.
                 return item with { PlanetId = planet.Id, ModelId = item.ModelId == shared.ModelId ? planet.ModelId : item.ModelId };
@@ -43,7 +43,8 @@ internal static class GalaxyPlanetVariation
     }
 
     /// <summary>
-    /// Adds the varied copy under <paramref name="identity"/>. Each value moves by up to its
+    /// Adds the varied copy under <paramref name="identity"/>, which holds the campaign id because
+    /// system and object ids are only unique within one campaign. Each value moves by up to its
     /// amount either way and is clamped to the range the planet rules accept; the atmosphere is
     /// scaled instead, so a planet without one stays without.
     /// </summary>
