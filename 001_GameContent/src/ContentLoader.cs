@@ -72,6 +72,12 @@ public static class ContentLoader
         DemoContentRules.Apply(content);
         GalaxyFixedLayout.Apply(content);
         ModelAssemblyGenerator.Generate(content, setup?.Seed);
+        // The rules that generation reads are checked before anything is generated from them; a
+        // generated Sandbox campaign is no longer the template these checks expect.
+        ShipKitRules.Validate(content);
+        ShipSegmentRules.Validate(content);
+        VisualGenerationRules.Validate(content);
+        SandboxRules.Validate(content);
         // A campaign that takes no setup starts from the content as loaded, so its galaxy is
         // generated here from its layout's own seed; the others are generated with their setup.
         foreach (var entry in content.Campaigns.Entries.ToArray())

@@ -13,9 +13,9 @@ public sealed record MapObjectDefinition() : IContentDefinition
   public required MapObjectRole Role { get; init; }
   public required string ModelId { get; init; }
   /// <summary>
-  /// Empty string, not null, is the default for optional ids, here and below.
+  /// Null is the default for optional ids, here and below, as the callers test.
   /// </summary>
-  public string PlanetId { get; init; } = string.Empty;
+  public string? PlanetId { get; init; }
   public required PositionDefinition Offset { get; init; }
   public required PositionDefinition Rotation { get; init; }
   public required float Diameter { get; init; }
@@ -33,11 +33,11 @@ public sealed record MapObjectDefinition() : IContentDefinition
   public float Brightness { get; set; } = 1f;
   public float Opacity { get; set; } = 1f;
   public int BuildingNumber { get; set; } = 1;
-  public string ConstructionModelId { get; init; } = string.Empty;
+  public string? ConstructionModelId { get; init; }
   public bool AlignConstruction { get; init; }
-  public string BuildingId { get; init; } = string.Empty;
-  public string StationFacilityId { get; init; } = string.Empty;
-  public string ResourceId { get; init; } = string.Empty;
+  public string? BuildingId { get; init; }
+  public string? StationFacilityId { get; init; }
+  public string? ResourceId { get; init; }
   public int LandmarkStep { get; init; }
   public bool LandmarkCore { get; init; }
 }
