@@ -13,6 +13,24 @@ public sealed class GameOptionsViewModel : ViewModel
     private GameSettingsFile? _presentation;
     private GameSettingsFile? _audio;
 
+    public GameOptionsViewModel(LauncherState state)
+    {
+        _state = state;
+        state.Changed += () =>
+        {
+            // While the game runs its files are its own, so only the lock follows. Any other
+            // change, the game's exit included, may have changed the files, the played version or
+            // its mods.
+            if (state.GameRunning)
+            {
+                Raise(nameof(Editable));
+                Raise(nameof(LockNote));
+            }
+            else Reload();
+        };
+        Reload();
+    }
+
     /// <summary>
     /// False when the settings file failed to load or was never loaded, so the controls stay
     /// disabled rather than writing to nothing.
