@@ -23,7 +23,7 @@ public sealed class LibraryJobTests : IDisposable
 
     /// <summary>
     /// A version as the installer leaves it, with the marker written last; with content, the built
-    /// stand-in game and the base content, else an empty program.
+    /// stand-in game (referenced by this project) and the base content, else an empty program.
     /// </summary>
     private void Install(string version, bool content = false)
     {
@@ -34,7 +34,8 @@ public sealed class LibraryJobTests : IDisposable
         {
             foreach (var file in new[] { "Game.*", "Engine.*" }.SelectMany(name => Directory.GetFiles(AppContext.BaseDirectory, name)))
                 File.Copy(file, Path.Combine(folder, Path.GetFileName(file)), overwrite: true);
-            var data = Repo("001_GameContent/data");
+            // The base content, which the content library lays beside every program that uses it.
+            var data = Path.Combine(AppContext.BaseDirectory, "data");
             foreach (var file in Directory.GetFiles(data, "*", SearchOption.AllDirectories))
             {
                 var target = Path.Combine(folder, "data", Path.GetRelativePath(data, file));
@@ -46,13 +47,6 @@ public sealed class LibraryJobTests : IDisposable
         {
             Version = version, Folder = folder, Executable = "Game.App", Channel = "stable", InstalledUtc = DateTime.UtcNow,
         });
-    }
-
-    private static string Repo(string path)
-    {
-        var folder = AppContext.BaseDirectory;
-        while (!File.Exists(Path.Combine(folder, "Solstice.slnx"))) folder = Path.GetDirectoryName(folder)!;
-        return Path.Combine(folder, path);
     }
 
     private void Mod(string folder, string manifest, params string[] files)
