@@ -107,3 +107,28 @@ public sealed record ReportDraft {
     /// <summary>Images as <c>data:&lt;content-type&gt;;base64,…</c> strings.</summary>
     public string[] Pictures { get; init; } = [];
 }
+
+/// <summary>One idea posted to an ideas poll.</summary>
+public sealed record Idea {
+    public string Id { get; init; } = "";
+    public string Title { get; init; } = "";
+    public string Body { get; init; } = "";
+
+    /// <summary><c>waiting</c> for review, <c>shown</c>, <c>planned</c>, <c>done</c> or <c>declined</c>.</summary>
+    public string State { get; init; } = "";
+    public int Votes { get; init; }
+
+    /// <summary>Whether the player voted for it.</summary>
+    public bool Voted { get; init; }
+
+    /// <summary>Whether the player posted it.</summary>
+    public bool Mine { get; init; }
+
+    /// <summary>The studio's answer, if there is one.</summary>
+    public string? Reply { get; init; }
+}
+
+/// <summary>The envelope around a poll's ideas.</summary>
+public sealed record IdeaList {
+    public Idea[] Ideas { get; init; } = [];
+}

@@ -83,7 +83,7 @@ public sealed partial class GameInstaller(HttpClient http, LauncherPaths paths)
         {
             // The pieces are recorded before the move, so the finished folder already holds its
             // list and later installs can copy pieces from it.
-            InstalledPieces.Record(unpacking, package, layout);
+            InstalledPieces.Record(unpacking, zip, package, layout);
         }
 
         // An existing folder for the same version is replaced, since the move fails when the

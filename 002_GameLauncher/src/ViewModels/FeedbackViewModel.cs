@@ -136,7 +136,7 @@ public sealed class FeedbackViewModel : ViewModel
         var list = await _state.FeedbackClient.ReportsAsync(token, CancellationToken.None);
         var seen = ReadSeenReplies();
         MyReports = list.Reports.Select(report =>
-            new MyReportRowViewModel(report, report.RepliedAt != null && (!seen.TryGetValue(report.Id, out var at) || at != report.RepliedAt))).ToList();
+            new MyReportRowViewModel(report, report.RepliedAt.Length > 0 && (!seen.TryGetValue(report.Id, out var at) || at != report.RepliedAt))).ToList();
         NewReplies = MyReports.Count(row => row.IsNewReply);
     }
 
@@ -150,8 +150,8 @@ public sealed class FeedbackViewModel : ViewModel
 
         // Saves only what is on screen now, replacing the whole file, so reports no longer listed
         // drop out of it.
-        var seen = MyReports.Where(row => row.Report.RepliedAt != null)
-            .ToDictionary(row => row.Report.Id, row => row.Report.RepliedAt!);
+        var seen = MyReports.Where(row => row.Report.RepliedAt.Length > 0)
+            .ToDictionary(row => row.Report.Id, row => row.Report.RepliedAt);
         try
         {
             File.WriteAllText(_state.Paths.SeenRepliesFile, JsonSerializer.Serialize(seen));

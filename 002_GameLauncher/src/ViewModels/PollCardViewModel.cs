@@ -1,6 +1,5 @@
 using System.Globalization;
 using System.Text.Json;
-using GameLauncher.Connection;
 using GameLauncher.Feedback;
 
 namespace GameLauncher.ViewModels;
@@ -30,13 +29,13 @@ public sealed class PollCardViewModel : ViewModel
         _status = status;
         _failed = failed;
         // A rating poll has no option list. It shows scores 1 to 5 as options whose ids are the
-        // digits, and Scores holds counts by score minus one, so index 0 is score 1. A missing
-        // Scores array leaves every count null, which hides the results.
+        // digits, and Scores holds counts by score minus one, so index 0 is score 1. Scores without
+        // its five counts, as before the results may show, leaves every count null and hides them.
         var entries = poll.Kind == "rating"
             ? Enumerable.Range(1, 5).Select(score =>
                 (Id: score.ToString(CultureInfo.InvariantCulture),
                  Label: score.ToString(CultureInfo.InvariantCulture),
-                 Players: poll.Scores?[score - 1]))
+                 Players: poll.Scores?.Length == 5 ? poll.Scores[score - 1] : (int?)null))
             : poll.Options.Select(option => (Id: option.Id, Label: option.Label, Players: option.Players));
         // Every option shares the group "poll-" plus the poll id, so single-choice radio buttons
         // stay within one poll.

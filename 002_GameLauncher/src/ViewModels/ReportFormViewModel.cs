@@ -221,9 +221,11 @@ public sealed class ReportFormViewModel : ViewModel
             Body = Body.Trim(),
             GameVersion = _logFromCrash ? _state.LastRun?.Version : _state.PlayVersion?.Version,
             System = AttachSystem ? SystemFacts.Read(_state.EnabledMods.Select(mod => mod.Id)) : [],
-            LogFile = AttachLog ? _logFile : null,
-            SaveFile = AttachSave ? _saveFile : null,
-            Pictures = Pictures.Select(picture => picture.File).ToArray(),
+            // The site takes the files' contents: the log and the save in base 64, the pictures as
+            // data: addresses.
+            LogFile = AttachLog ? Convert.ToBase64String(File.ReadAllBytes(_logFile!)) : null,
+            SaveFile = AttachSave ? Convert.ToBase64String(File.ReadAllBytes(_saveFile!)) : null,
+            Pictures = Pictures.Select(picture => DataAddress(picture.File)).ToArray(),
         };
         SetSending(true);
         try
@@ -248,6 +250,15 @@ public sealed class ReportFormViewModel : ViewModel
             ? "Bug report sent. Thank you. Follow it under My reports."
             : "Feedback sent. Thank you.");
         await _sent();
+    }
+
+    /// A picture as a data: address, its type told by its first bytes (ReportFiles let only PNG,
+    /// JPEG and WebP in).
+    private static string DataAddress(string file)
+    {
+        var bytes = File.ReadAllBytes(file);
+        var type = bytes[0] switch { 0x89 => "image/png", 0xFF => "image/jpeg", _ => "image/webp" };
+        return $"data:{type};base64,{Convert.ToBase64String(bytes)}";
     }
 
     private void SetSending(bool sending)
