@@ -7,9 +7,6 @@ using System.Security.Cryptography;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.Text.Json.Serialization.Metadata;
-using Engine.IO;
-using Engine.PakFile;
-using Engine.Platform;
 
 namespace Game.Content
 {
@@ -48,25 +45,5 @@ namespace Game.Content
 		public static readonly GenerationFingerprintOptions Default = new(
 			new Dictionary<string, string[]>(StringComparer.Ordinal),
 			Array.Empty<string>());
-	}
-
-	/// <summary>
-	/// Texture contents enter the fingerprint by digest, so editing a texture file changes the hash
-	/// even when its path stays the same.
-	/// </summary>
-	internal sealed record TextureFingerprint(string Path, string Sha256);
-
-	[JsonSerializable(typeof(object[]))]
-	[JsonSerializable(typeof(VisualGenerationDefinition[]))]
-	[JsonSerializable(typeof(PlanetDefinition[]))]
-	[JsonSerializable(typeof(MapSceneDefinition[]))]
-	[JsonSerializable(typeof(ModelDefinition[]))]
-	[JsonSerializable(typeof(TextureFingerprint[]))]
-	[JsonSerializable(typeof(ModelModuleDefinition[]))]
-	[JsonSerializable(typeof(ShipKitDefinition[]))]
-	[JsonSerializable(typeof(ShipSegmentCatalogDefinition[]))]
-	[JsonSerializable(typeof(FactionDesignFingerprint[]))]
-	internal sealed partial class GenerationFingerprintJsonContext : JsonSerializerContext
-	{
 	}
 }
