@@ -7,9 +7,6 @@ using System.Security.Cryptography;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.Text.Json.Serialization.Metadata;
-using Engine.IO;
-using Engine.PakFile;
-using Engine.Platform;
 
 namespace Game.Content
 {
@@ -51,22 +48,22 @@ namespace Game.Content
 	}
 
 	/// <summary>
-	/// Texture contents enter the fingerprint by digest, so editing a texture file changes the hash
-	/// even when its path stays the same.
+	/// The kinds of raster map a planet is generated with, the keys of
+	/// GenerationFingerprintPlan.RasterMapOptions.
 	/// </summary>
-	internal sealed record TextureFingerprint(string Path, string Sha256);
-
-	[JsonSerializable(typeof(object[]))]
-	[JsonSerializable(typeof(VisualGenerationDefinition[]))]
-	[JsonSerializable(typeof(PlanetDefinition[]))]
-	[JsonSerializable(typeof(MapSceneDefinition[]))]
-	[JsonSerializable(typeof(ModelDefinition[]))]
-	[JsonSerializable(typeof(TextureFingerprint[]))]
-	[JsonSerializable(typeof(ModelModuleDefinition[]))]
-	[JsonSerializable(typeof(ShipKitDefinition[]))]
-	[JsonSerializable(typeof(ShipSegmentCatalogDefinition[]))]
-	[JsonSerializable(typeof(FactionDesignFingerprint[]))]
-	internal sealed partial class GenerationFingerprintJsonContext : JsonSerializerContext
+	internal enum PlanetMapKind
 	{
 	}
+
+	/// <summary>Settings for one raster map of a planet.</summary>
+	internal sealed record PlanetMapGenerationOptions;
+
+	/// <summary>Settings for one vector map.</summary>
+	internal sealed record MapGenerationOptions;
+
+	/// <summary>The textures of one model, as they enter the fingerprint.</summary>
+	internal sealed record ModelTexturePackDefinition;
+
+	/// <summary>The ship designs of one faction, as they enter the fingerprint.</summary>
+	internal sealed record FactionDesignDefinition;
 }
