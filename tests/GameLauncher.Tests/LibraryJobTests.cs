@@ -1,6 +1,4 @@
 using System.IO.Compression;
-using Avalonia.Headless.XUnit;
-using GameLauncher.GameSettings;
 using GameLauncher.Library;
 using GameLauncher.ViewModels;
 
@@ -10,7 +8,7 @@ namespace GameLauncher.Tests;
 /// The launcher's jobs on this machine, each through LauncherState as App creates it, on a
 /// temporary root and with every address empty.
 /// </summary>
-public sealed class LibraryJobTests : IDisposable
+public sealed partial class LibraryJobTests : IDisposable
 {
     private readonly string _root = Directory.CreateTempSubdirectory("launcher-").FullName;
     private readonly LauncherPaths _paths;
@@ -71,30 +69,6 @@ public sealed class LibraryJobTests : IDisposable
         Assert.Contains(Path.Combine(_paths.Versions, "2.0"), state.Status);
     }
 
-    [AvaloniaFact]
-    public async Task PlayStartsTheGameAndRecordsAFailedExit()
-    {
-        Install("1.0", content: true);
-        // Valid JSON whose content the game cannot load: the launcher lets it start, the game stops with 1.
-        Mod("bad", """{"schemaVersion": 1, "id": "test.bad", "loadOrder": 10, "requires": [], "files": ["bad.json"]}""", "bad.json");
-        var state = State();
-        state.ChangeSettings(settings => settings with { EnabledMods = ["test.bad"] });
-        var options = new GameOptionsViewModel(state);
-        var exited = new TaskCompletionSource();
-        state.GameExited += exited.SetResult;
-
-        state.Play();
-        Assert.True(state.GameRunning);
-        Assert.False(options.Editable);
-        await exited.Task.WaitAsync(TimeSpan.FromMinutes(1));
-
-        Assert.Equal(1, state.LastRun!.ExitCode);
-        Assert.True(state.LastRun.Failed);
-        Assert.Equal("The game stopped with code 1.", state.Status);
-        Assert.Contains("bad.json", File.ReadAllText(state.LastRun.LogFile!));
-        Assert.True(options.Editable);
-    }
-
     [Fact]
     public void RemovingOverTheLimitSparesThePlayedKeptAndLocalVersions()
     {
@@ -133,27 +107,6 @@ public sealed class LibraryJobTests : IDisposable
         Assert.Equal([1, 2, 3], mods.Rows.Select(row => row.Position));
         Assert.Equal("3 of 3 on · 1 cannot load", mods.Summary);
         Assert.Equal("Mod test.broken: Its file gone.json is missing.", state.PlayBlocker());
-    }
-
-    [Fact]
-    public void TheGameSettingsAreReadAndSaved()
-    {
-        Install("1.0", content: true);
-        Directory.CreateDirectory(_paths.Saves);
-        var presentation = Path.Combine(_paths.Saves, "presentation-settings.json");
-        File.WriteAllText(presentation, """{"Width": 1680, "Height": 1050, "Language": "en", "Gamma": 1.2}""");
-        var options = new GameOptionsViewModel(State());
-
-        Assert.Equal("1680x1050", options.Resolution!.Value);
-        Assert.Equal("en", options.Language!.Value);
-        Assert.Contains(options.Languages, language => language.Value == "en");
-        options.VSync = false;
-        options.Master = 42;
-
-        Assert.False(GameSettingsFile.Open(presentation).Bool("VSync", true));
-        Assert.Equal(1680, GameSettingsFile.Open(presentation).Int("Width", 0));
-        Assert.Contains("\"Gamma\": 1.2", File.ReadAllText(presentation));
-        Assert.Equal(42, GameSettingsFile.Open(Path.Combine(_paths.Saves, "audio-settings.json")).Int("Master", 0));
     }
 
     [Fact]

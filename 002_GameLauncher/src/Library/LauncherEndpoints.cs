@@ -1,5 +1,3 @@
-using System.Text.Json;
-
 namespace GameLauncher.Library;
 
 /// <summary>
@@ -12,14 +10,6 @@ public sealed record LauncherEndpoints(string Releases, string News, string Api,
     public static LauncherEndpoints Read()
     {
         var path = Path.Combine(AppContext.BaseDirectory, "endpoints.json");
-        try
-        {
-            return JsonSerializer.Deserialize<LauncherEndpoints>(File.ReadAllText(path), LauncherSettings.Json)
-                ?? throw new JsonException("The file holds null.");
-        }
-        catch (JsonException error)
-        {
-            throw new InvalidDataException($"{path} is damaged: {error.Message}", error);
-        }
+        return SavedCopy.Parse<LauncherEndpoints>(File.ReadAllText(path), "addresses", path);
     }
 }

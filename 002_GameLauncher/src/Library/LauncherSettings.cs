@@ -33,19 +33,9 @@ public sealed record LauncherSettings
     public string[] KeptVersions { get; set; } = [];
     public string[] LocalBuilds { get; set; } = [];
 
-    public static LauncherSettings Read(string path)
-    {
-        if (!File.Exists(path)) return new LauncherSettings();
-        try
-        {
-            return JsonSerializer.Deserialize<LauncherSettings>(File.ReadAllText(path), Json)
-                ?? throw new JsonException("The file holds null.");
-        }
-        catch (JsonException error)
-        {
-            throw new InvalidDataException($"The launcher settings in {path} are damaged: {error.Message}", error);
-        }
-    }
+    public static LauncherSettings Read(string path) => File.Exists(path)
+        ? SavedCopy.Parse<LauncherSettings>(File.ReadAllText(path), "launcher settings", path)
+        : new LauncherSettings();
 
     /// <summary>Written beside the file and moved over it, so a crash never leaves half a file.</summary>
     public void Write(string path) => WriteAtOnce(path, JsonSerializer.Serialize(this, Json));

@@ -76,12 +76,11 @@ public static class VersionLibrary
         }
         try
         {
-            return JsonSerializer.Deserialize<Marker>(File.ReadAllText(path), LauncherSettings.Json)
-                ?? throw new JsonException("The file holds null.");
+            return SavedCopy.Parse<Marker>(File.ReadAllText(path), "version marker", path);
         }
-        catch (JsonException error)
+        catch (InvalidDataException error)
         {
-            damaged.Add($"The version in {folder} is damaged: {path} cannot be read ({error.Message}). Remove it and install it again.");
+            damaged.Add($"The version in {folder} is damaged: {error.Message} Remove it and install it again.");
             return null;
         }
     }
