@@ -39,15 +39,7 @@ public sealed record Activation
             return first;
         }
 
-        try
-        {
-            return JsonSerializer.Deserialize<Activation>(File.ReadAllText(path), LauncherSettings.Json)
-                ?? throw new JsonException("The file holds null.");
-        }
-        catch (JsonException error)
-        {
-            throw new InvalidDataException($"The activation in {path} is damaged: {error.Message}", error);
-        }
+        return SavedCopy.Parse<Activation>(File.ReadAllText(path), "activation", path);
     }
 
     public void Write(string path) => LauncherSettings.WriteAtOnce(path, JsonSerializer.Serialize(this, LauncherSettings.Json));
