@@ -86,8 +86,9 @@ public sealed class NetworkJobTests : IAsyncLifetime
         // In pieces: two of four are done when the download was interrupted.
         var layout = new PieceLayout(pieced.Packages[Platform.PackageId]);
         var zip = Path.Combine(state.Paths.Downloads, "0.9.0-" + Platform.PackageId + ".zip");
-        var done = new byte[bytes.Length];
-        bytes.AsSpan(0, (int)layout.Start(2)).CopyTo(done);
+        var piecedBytes = await state.Http.GetByteArrayAsync(state.ReleaseClient.PackageAddress(pieced.Packages[Platform.PackageId]), CancellationToken.None);
+        var done = new byte[piecedBytes.Length];
+        piecedBytes.AsSpan(0, (int)layout.Start(2)).CopyTo(done);
         File.WriteAllBytes(zip + ".part", done);
         File.WriteAllText(zip + ".pieces", "0\n1\n");
         await state.InstallAsync(pieced);
