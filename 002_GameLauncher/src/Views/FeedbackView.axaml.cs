@@ -4,8 +4,10 @@ using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Controls.Templates;
 using Avalonia.Data;
+using Avalonia.Input;
 using Avalonia.Interactivity;
 using Avalonia.Layout;
+using Avalonia.Markup.Xaml.XamlIl.Runtime;
 using Avalonia.Media;
 using Avalonia.Platform.Storage;
 using Avalonia.Styling;
@@ -15,9 +17,12 @@ namespace GameLauncher.Views;
 
 public partial class FeedbackView : UserControl
 {
+    public FeedbackView() => InitializeComponent();
+
     /// <summary>
     /// The share bars run from 0 to 1, so bound values are fractions, not percentages. The inset
-    /// brush is looked up once, when these styles are built.
+    /// brush is looked up once, when these styles are built, in the application's resources: the
+    /// view is not in a tree yet, so it would find nothing of its own.
     /// </summary>
     private void InitializeComponent()
     {
@@ -36,7 +41,7 @@ public partial class FeedbackView : UserControl
         {
             Setters =
             {
-                new Setter(Border.BackgroundProperty, this.FindResource("MidnightDeepBrush")),
+                new Setter(Border.BackgroundProperty, Application.Current!.FindResource("MidnightDeepBrush")),
                 new Setter(Border.CornerRadiusProperty, new CornerRadius(4)),
                 new Setter(Border.PaddingProperty, new Thickness(12, 8))
             }
@@ -98,7 +103,7 @@ public partial class FeedbackView : UserControl
                                             {
                                                 [DockPanel.DockProperty] = Dock.Right,
                                                 Content = "Refresh",
-                                                [!Button.CommandProperty] = new Binding("RefreshPollsCommand")
+                                                [!Button.CommandProperty] = new Binding("RefreshCommand")
                                             },
                                             new TextBlock
                                             {
@@ -111,8 +116,8 @@ public partial class FeedbackView : UserControl
                                     new TextBlock
                                     {
                                         Classes = { "muted" },
-                                        [!TextBlock.TextProperty] = new Binding("PollStatus"),
-                                        [!Visual.IsVisibleProperty] = new Binding("HasPollStatus")
+                                        [!TextBlock.TextProperty] = new Binding("PollsState"),
+                                        [!Visual.IsVisibleProperty] = new Binding("HasPollsState")
                                     },
                                     new ItemsControl
                                     {
@@ -156,7 +161,7 @@ public partial class FeedbackView : UserControl
                                                                 {
                                                                     GroupName = "report-kind",
                                                                     Content = "Bug report",
-                                                                    [!RadioButton.IsCheckedProperty] = new Binding("IsBugReport")
+                                                                    [!RadioButton.IsCheckedProperty] = new Binding("IsBug")
                                                                 },
                                                                 new RadioButton
                                                                 {
@@ -175,7 +180,7 @@ public partial class FeedbackView : UserControl
                                                         new TextBox
                                                         {
                                                             [!TextBox.TextProperty] = new Binding("Body"),
-                                                            [!TextBox.PlaceholderTextProperty] = new Binding("BodyPlaceholder"),
+                                                            [!TextBox.PlaceholderTextProperty] = new Binding("BodyHint"),
                                                             AcceptsReturn = true,
                                                             MinHeight = 120,
                                                             MaxLength = 8000
@@ -189,7 +194,7 @@ public partial class FeedbackView : UserControl
                                                         new CheckBox
                                                         {
                                                             [!CheckBox.IsCheckedProperty] = new Binding("AttachLog"),
-                                                            [!InputElement.IsEnabledProperty] = new Binding("CanAttachLog"),
+                                                            [!InputElement.IsEnabledProperty] = new Binding("HasLog"),
                                                             Content = new StackPanel
                                                             {
                                                                 Children =
@@ -198,14 +203,14 @@ public partial class FeedbackView : UserControl
                                                                     new TextBlock
                                                                     {
                                                                         Classes = { "muted" },
-                                                                        [!TextBlock.TextProperty] = new Binding("LogSummary")
+                                                                        [!TextBlock.TextProperty] = new Binding("LogText")
                                                                     }
                                                                 }
                                                             }
                                                         },
                                                         new CheckBox
                                                         {
-                                                            [!CheckBox.IsCheckedProperty] = new Binding("AttachSystemInfo"),
+                                                            [!CheckBox.IsCheckedProperty] = new Binding("AttachSystem"),
                                                             Content = new StackPanel
                                                             {
                                                                 Children =
@@ -214,7 +219,7 @@ public partial class FeedbackView : UserControl
                                                                     new TextBlock
                                                                     {
                                                                         Classes = { "muted" },
-                                                                        [!TextBlock.TextProperty] = new Binding("SystemSummary")
+                                                                        [!TextBlock.TextProperty] = new Binding("SystemText")
                                                                     }
                                                                 }
                                                             }
@@ -222,7 +227,7 @@ public partial class FeedbackView : UserControl
                                                         new CheckBox
                                                         {
                                                             [!CheckBox.IsCheckedProperty] = new Binding("AttachSave"),
-                                                            [!InputElement.IsEnabledProperty] = new Binding("CanAttachSave"),
+                                                            [!InputElement.IsEnabledProperty] = new Binding("HasSave"),
                                                             Content = new StackPanel
                                                             {
                                                                 Children =
@@ -231,7 +236,7 @@ public partial class FeedbackView : UserControl
                                                                     new TextBlock
                                                                     {
                                                                         Classes = { "muted" },
-                                                                        [!TextBlock.TextProperty] = new Binding("SaveSummary")
+                                                                        [!TextBlock.TextProperty] = new Binding("SaveText")
                                                                     }
                                                                 }
                                                             }
@@ -258,7 +263,7 @@ public partial class FeedbackView : UserControl
                                                         {
                                                             Classes = { "primary" },
                                                             Margin = new Thickness(0, 6, 0, 0),
-                                                            [!ContentControl.ContentProperty] = new Binding("SendLabel"),
+                                                            [!ContentControl.ContentProperty] = new Binding("SendText"),
                                                             [!Button.CommandProperty] = new Binding("SendCommand")
                                                         },
                                                         new TextBlock
@@ -296,54 +301,163 @@ public partial class FeedbackView : UserControl
         };
     }
 
+    /// <summary>One poll card, built by the card template with the services it hands on.</summary>
+    private static Control BuildPollCard() =>
+        (Control)XamlClosure_2.Build_1(XamlIlRuntimeHelpers.CreateRootServiceProviderV2())!;
+
+    /// <summary>One picture that goes with the report: its file name and a way to take it out.</summary>
+    private static Control BuildPictureRow()
+    {
+        return new DockPanel
+        {
+            Margin = new Thickness(0, 0, 0, 4),
+            Children =
+            {
+                new Button
+                {
+                    [DockPanel.DockProperty] = Dock.Right,
+                    Content = "Remove",
+                    [!Button.CommandProperty] = new Binding("RemoveCommand")
+                },
+                new TextBlock
+                {
+                    VerticalAlignment = VerticalAlignment.Center,
+                    [!TextBlock.TextProperty] = new Binding("Name")
+                }
+            }
+        };
+    }
+
+    /// <summary>
+    /// One report the player sent: its title, facts and state, and the studio's reply in an inset
+    /// box, marked while it is new.
+    /// </summary>
+    private static Control BuildMyReportRow()
+    {
+        return new Border
+        {
+            Classes = { "row" },
+            Padding = new Thickness(16, 12),
+            Child = new StackPanel
+            {
+                Spacing = 4,
+                Children =
+                {
+                    new DockPanel
+                    {
+                        Children =
+                        {
+                            new Border
+                            {
+                                Classes = { "chip" },
+                                [DockPanel.DockProperty] = Dock.Right,
+                                Child = new StackPanel
+                                {
+                                    Orientation = Orientation.Horizontal,
+                                    Spacing = 4,
+                                    Children =
+                                    {
+                                        new TextBlock
+                                        {
+                                            Text = "✓",
+                                            [!Visual.IsVisibleProperty] = new Binding("IsFixed")
+                                        },
+                                        new TextBlock
+                                        {
+                                            [!TextBlock.TextProperty] = new Binding("StateText")
+                                        }
+                                    }
+                                }
+                            },
+                            new TextBlock
+                            {
+                                FontWeight = FontWeight.SemiBold,
+                                [!TextBlock.TextProperty] = new Binding("Title")
+                            }
+                        }
+                    },
+                    new TextBlock
+                    {
+                        Classes = { "muted" },
+                        [!TextBlock.TextProperty] = new Binding("Facts")
+                    },
+                    new Border
+                    {
+                        Classes = { "inset" },
+                        Margin = new Thickness(0, 4, 0, 0),
+                        [!Visual.IsVisibleProperty] = new Binding("HasReply"),
+                        Child = new StackPanel
+                        {
+                            Spacing = 2,
+                            Children =
+                            {
+                                new TextBlock
+                                {
+                                    Classes = { "warning" },
+                                    Text = "New reply",
+                                    [!Visual.IsVisibleProperty] = new Binding("IsNewReply")
+                                },
+                                new TextBlock
+                                {
+                                    [!TextBlock.TextProperty] = new Binding("Reply")
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        };
+    }
+
     private Button CreateAddPicturesButton()
     {
         var button = new Button
         {
             Margin = new Thickness(0, 0, 12, 0),
             Content = "Add pictures",
-            [!InputElement.IsEnabledProperty] = new Binding("CanAddPictures")
+            [!InputElement.IsEnabledProperty] = new Binding("CanAddPicture")
         };
         button.Click += OnAddPictures;
         return button;
     }
 
-    private void OnAddPictures(object? sender, RoutedEventArgs e)
+    /// <summary>
+    /// async void is needed for the Click handler; the form itself reports a picture it refuses.
+    /// </summary>
+    private async void OnAddPictures(object? sender, RoutedEventArgs e)
     {
-        // The handler does nothing unless the DataContext is a FeedbackViewModel with a signed-in
-        // session.
-        if (DataContext is not FeedbackViewModel { Session.SignedIn: true } model)
+        // The handler does nothing unless the DataContext is a FeedbackViewModel that is signed
+        // in.
+        if (DataContext is not FeedbackViewModel { IsSignedIn: true } model)
         {
             return;
         }
 
-        _ = model.Session.RunAsync(async _ =>
+        TopLevel? top = TopLevel.GetTopLevel(this);
+        // Without a storage provider there is no picker, so nothing is added.
+        if (top?.StorageProvider is not { } storage)
         {
-            TopLevel? top = TopLevel.GetTopLevel(this);
-            // Without a storage provider there is no picker, so nothing is added.
-            if (top?.StorageProvider is not { } storage)
+            return;
+        }
+
+        // The picker allows several files and does not cap how many; the form takes three at
+        // most and says so.
+        IReadOnlyList<IStorageFile> files = await storage.OpenFilePickerAsync(
+            new FilePickerOpenOptions
             {
-                return;
-            }
-
-            // The picker allows several files and does not cap how many, so three pictures is not
-            // enforced here.
-            IReadOnlyList<IStorageFile> files = await storage.OpenFilePickerAsync(
-                new FilePickerOpenOptions
+                Title = "Choose up to three pictures",
+                AllowMultiple = true,
+                FileTypeFilter =
+                new[]
                 {
-                    Title = "Choose up to three pictures",
-                    AllowMultiple = true,
-                    FileTypeFilter =
-                    new[]
+                    new FilePickerFileType("Pictures")
                     {
-                        new FilePickerFileType("Pictures")
-                        {
-                            Patterns = new[] { "*.png", "*.jpg", "*.jpeg", "*.webp" }
-                        }
+                        Patterns = new[] { "*.png", "*.jpg", "*.jpeg", "*.webp" }
                     }
-                });
+                }
+            });
 
-            await model.AddFilesAsync(files);
-        });
+        // A picked file with no file system path cannot be read, so it is left out.
+        model.Report.AddPictures(files.Select(file => file.TryGetLocalPath()).OfType<string>());
     }
 }

@@ -5,7 +5,7 @@ namespace GameLauncher.Views;
 public partial class PlayBarView : UserControl
 {
     /// <summary>
-    /// Layout and bindings live in PlayBarView.axaml, typed to MainWindowViewModel.
+    /// Layout and bindings live in PlayBarView.axaml, typed to PlayBarViewModel.
     /// </summary>
     public PlayBarView()
     {

@@ -67,20 +67,20 @@ namespace GameLauncher.Views {
 
 		private static Control BuildAccountPanel() {
 			var panel = new Panel();
-			// Every binding below resolves against the Account object, not the page's own data
+			// Every binding below resolves against the Activation object, not the page's own data
 			// context.
-			panel.Bind(DataContextProperty, new Binding("Account"));
+			panel.Bind(DataContextProperty, new Binding("Activation"));
 
 			var content = new StackPanel();
-			// The whole account section is hidden when IsAvailable is false, including the
+			// The whole account section is hidden when Visible is false, including the
 			// heading.
-			content.Bind(IsVisibleProperty, new Binding("IsAvailable"));
+			content.Bind(IsVisibleProperty, new Binding("Visible"));
 			content.Children.Add(Heading("Sign in"));
 
 			var signIn = new StackPanel { Spacing = 8 };
 			// The signed-out and signed-in blocks are bound to separate flags, so both or neither
-			// can show if IsSignedOut and IsSignedIn are not kept opposite.
-			signIn.Bind(IsVisibleProperty, new Binding("IsSignedOut"));
+			// can show if IsInactive and IsActive are not kept opposite.
+			signIn.Bind(IsVisibleProperty, new Binding("IsInactive"));
 
 			var intro = Muted("Bought the game on itch.io? Sign in with the same account to download and update it here. Installed versions play without signing in.");
 			intro.TextWrapping = TextWrapping.Wrap;
@@ -92,16 +92,16 @@ namespace GameLauncher.Views {
 			signIn.Children.Add(signInButton);
 
 			var codeRow = new Grid { ColumnDefinitions = new ColumnDefinitions("*,Auto"), ColumnSpacing = 8 };
-			// The code box only appears once IsWaitingForCode is true, after the sign-in button
+			// The code box only appears once Pasting is true, after the sign-in button
 			// has started the flow.
-			codeRow.Bind(IsVisibleProperty, new Binding("IsWaitingForCode"));
+			codeRow.Bind(IsVisibleProperty, new Binding("Pasting"));
 			var codeBox = new TextBox { PlaceholderText = "Paste the code that itch.io shows" };
-			codeBox.Bind(TextBox.TextProperty, new Binding("Code"));
+			codeBox.Bind(TextBox.TextProperty, new Binding("PastedCode"));
 			codeRow.Children.Add(codeBox);
 			var continueButton = new Button { Content = "Continue" };
 			Grid.SetColumn(continueButton, 1);
 			continueButton.Classes.Add("primary");
-			continueButton.Bind(Button.CommandProperty, new Binding("SubmitCodeCommand"));
+			continueButton.Bind(Button.CommandProperty, new Binding("PasteCommand"));
 			codeRow.Children.Add(continueButton);
 			signIn.Children.Add(codeRow);
 
@@ -111,11 +111,11 @@ namespace GameLauncher.Views {
 
 			var keyRow = new Grid { ColumnDefinitions = new ColumnDefinitions("*,Auto"), ColumnSpacing = 8 };
 			var keyBox = new TextBox { PlaceholderText = "SG-XXXXX-XXXXX-XXXXX-XXXXX" };
-			keyBox.Bind(TextBox.TextProperty, new Binding("ProductKey"));
+			keyBox.Bind(TextBox.TextProperty, new Binding("Key"));
 			keyRow.Children.Add(keyBox);
 			var activateButton = new Button { Content = "Activate" };
 			Grid.SetColumn(activateButton, 1);
-			activateButton.Bind(Button.CommandProperty, new Binding("ActivateKeyCommand"));
+			activateButton.Bind(Button.CommandProperty, new Binding("ActivateCommand"));
 			// Enter in this view triggers Activate, not Continue, because this is the only default
 			// button set here.
 			activateButton.IsDefault = true;
@@ -125,14 +125,14 @@ namespace GameLauncher.Views {
 			content.Children.Add(signIn);
 
 			var signedIn = new DockPanel();
-			signedIn.Bind(IsVisibleProperty, new Binding("IsSignedIn"));
+			signedIn.Bind(IsVisibleProperty, new Binding("IsActive"));
 			var deactivateButton = new Button { Content = "Deactivate this computer" };
 			DockPanel.SetDock(deactivateButton, Dock.Right);
 			deactivateButton.Bind(Button.CommandProperty, new Binding("DeactivateCommand"));
 			ToolTip.SetTip(deactivateButton, "Signs this computer out. A product key gets its computer place back for another computer.");
 			signedIn.Children.Add(deactivateButton);
 			var status = new TextBlock { VerticalAlignment = VerticalAlignment.Center };
-			status.Bind(TextBlock.TextProperty, new Binding("Status"));
+			status.Bind(TextBlock.TextProperty, new Binding("Summary"));
 			signedIn.Children.Add(status);
 			content.Children.Add(signedIn);
 
@@ -141,19 +141,19 @@ namespace GameLauncher.Views {
 		}
 
 		/// <summary>
-		/// Builds the launcher options against the Launcher object. The root view is passed in
+		/// Builds the launcher options against the LauncherOptions object. The root view is passed in
 		/// because the folder change is handled by a Click handler on the view rather than by a
 		/// command.
 		/// </summary>
 		private static unsafe Control BuildLauncherPanel(SettingsView root, IServiceProvider services) {
 			var panel = new Panel();
-			panel.Bind(DataContextProperty, new Binding("Launcher"));
+			panel.Bind(DataContextProperty, new Binding("LauncherOptions"));
 
 			var rows = new StackPanel();
 
-			var channelRow = ChoiceRow("Release channel", "Channels", "SelectedChannel", &XamlClosure_6.Build_1, services);
-			// The channel row is hidden when HasChannels is false, so no empty combo box is shown.
-			channelRow.Bind(IsVisibleProperty, new Binding("HasChannels"));
+			var channelRow = ChoiceRow("Release channel", "Channels", "Channel", &XamlClosure_6.Build_1, services);
+			// The channel row is hidden when CanChooseChannel is false, so no empty combo box is shown.
+			channelRow.Bind(IsVisibleProperty, new Binding("CanChooseChannel"));
 			rows.Children.Add(channelRow);
 
 			var folderRow = SettingRow("*,Auto", "Install folder");
@@ -164,7 +164,7 @@ namespace GameLauncher.Views {
 			Grid.SetColumn(folderButtons, 1);
 			var defaultButton = new Button { Content = "Use default" };
 			defaultButton.Bind(Button.CommandProperty, new Binding("UseDefaultInstallFolderCommand"));
-			defaultButton.Bind(IsVisibleProperty, new Binding("HasCustomInstallFolder"));
+			defaultButton.Bind(IsVisibleProperty, new Binding("HasOwnInstallFolder"));
 			folderButtons.Children.Add(defaultButton);
 			var changeButton = new Button { Content = "Change" };
 			changeButton.Click += root.OnChangeInstallFolder;
@@ -184,16 +184,16 @@ namespace GameLauncher.Views {
 			folderRow.Children.Add(folderNote);
 			rows.Children.Add(folderRow);
 
-			rows.Children.Add(ToggleRow("Install new versions automatically", "AutoInstall"));
+			rows.Children.Add(ToggleRow("Install new versions automatically", "InstallUpdatesAutomatically"));
 
 			var keepRow = SettingRow("*,Auto", "Old versions to keep");
 			keepRow.RowDefinitions = new RowDefinitions("Auto,Auto");
-			// The lower limit is fixed at 0 while the upper limit follows MaxVersionsToKeep.
+			// The lower limit is fixed at 0 while the upper limit follows MostOldVersions.
 			// FormatString "0" shows whole numbers only.
 			var keepCount = new NumericUpDown { Minimum = 0m, Increment = 1m, FormatString = "0", Width = 200 };
 			Grid.SetColumn(keepCount, 1);
-			keepCount.Bind(NumericUpDown.MaximumProperty, new Binding("MaxVersionsToKeep"));
-			keepCount.Bind(NumericUpDown.ValueProperty, new Binding("VersionsToKeep"));
+			keepCount.Bind(NumericUpDown.MaximumProperty, new Binding("MostOldVersions"));
+			keepCount.Bind(NumericUpDown.ValueProperty, new Binding("OldVersionsKept"));
 			keepRow.Children.Add(keepCount);
 			var keepNote = Muted("Beside the newest version. The version that Play starts and kept versions do not count. After an install, the launcher removes the oldest versions over this number.");
 			Grid.SetRow(keepNote, 1);
@@ -203,8 +203,8 @@ namespace GameLauncher.Views {
 			rows.Children.Add(keepRow);
 
 			rows.Children.Add(ToggleRow("Keep downloads after an install", "KeepDownloads"));
-			rows.Children.Add(ChoiceRow("After the game starts", "AfterLaunchChoices", "SelectedAfterLaunch", &XamlClosure_6.Build_2, services));
-			rows.Children.Add(ToggleRow("Update the launcher", "AutoUpdateLauncher"));
+			rows.Children.Add(ChoiceRow("After the game starts", "AfterLaunchChoices", "AfterLaunch", &XamlClosure_6.Build_2, services));
+			rows.Children.Add(ToggleRow("Update the launcher", "CheckLauncherUpdates"));
 
 			panel.Children.Add(rows);
 			return panel;
@@ -212,7 +212,7 @@ namespace GameLauncher.Views {
 
 		/// <summary>
 		/// Builds the disk-use summary against the DiskUse object: totals with an open button, a
-		/// removal strip shown only when HasRemovable is true, and one templated entry per item in
+		/// removal strip shown only when HasOverLimit is true, and one templated entry per item in
 		/// Rows.
 		/// </summary>
 		private static unsafe Control BuildDiskUsePanel(IServiceProvider services) {
@@ -232,29 +232,29 @@ namespace GameLauncher.Views {
 			totals.Children.Add(total);
 			var summaryLine = new TextBlock();
 			summaryLine.Classes.Add("muted");
-			summaryLine.Bind(TextBlock.TextProperty, new Binding("Summary"));
+			summaryLine.Bind(TextBlock.TextProperty, new Binding("FreeText"));
 			totals.Children.Add(summaryLine);
 			var detailLine = new TextBlock();
 			detailLine.Classes.Add("muted");
-			detailLine.Bind(TextBlock.TextProperty, new Binding("Details"));
+			detailLine.Bind(TextBlock.TextProperty, new Binding("LibraryFolder"));
 			totals.Children.Add(detailLine);
 			summary.Children.Add(totals);
 			content.Children.Add(summary);
 
 			var removable = new Border();
 			removable.Classes.Add("row");
-			removable.Bind(IsVisibleProperty, new Binding("HasRemovable"));
+			removable.Bind(IsVisibleProperty, new Binding("HasOverLimit"));
 			// The border colour follows the WarningBrush resource as an observable, so it changes
 			// with the theme instead of being read once.
 			removable.Bind(Border.BorderBrushProperty, removable.GetResourceObservable("WarningBrush"));
 			var removableContent = new DockPanel();
 			var removeButton = new Button { Content = "Remove now" };
 			DockPanel.SetDock(removeButton, Dock.Right);
-			removeButton.Bind(Button.CommandProperty, new Binding("RemoveCommand"));
+			removeButton.Bind(Button.CommandProperty, new Binding("RemoveOverLimitCommand"));
 			removableContent.Children.Add(removeButton);
 			var removableText = new TextBlock { VerticalAlignment = VerticalAlignment.Center };
 			removableText.Classes.Add("warning");
-			removableText.Bind(TextBlock.TextProperty, new Binding("RemovableText"));
+			removableText.Bind(TextBlock.TextProperty, new Binding("OverLimitText"));
 			removableContent.Children.Add(removableText);
 			removable.Child = removableContent;
 			content.Children.Add(removable);
@@ -272,37 +272,37 @@ namespace GameLauncher.Views {
 
 		private static unsafe Control BuildGamePanel(IServiceProvider services) {
 			var panel = new Panel();
-			panel.Bind(DataContextProperty, new Binding("Game"));
+			panel.Bind(DataContextProperty, new Binding("GameOptions"));
 
 			var content = new StackPanel();
 			content.Children.Add(Heading("Game"));
 
 			var warning = new TextBlock { Margin = new Thickness(0, 0, 0, 10) };
 			warning.Classes.Add("warning");
-			warning.Bind(TextBlock.TextProperty, new Binding("Warning"));
-			// The warning line takes no space unless Warning is non-null. An empty string still
+			warning.Bind(TextBlock.TextProperty, new Binding("LockNote"));
+			// The warning line takes no space unless LockNote is non-null. An empty string still
 			// counts as non-null and still shows the line.
-			warning.Bind(IsVisibleProperty, new Binding("Warning") { Converter = ObjectConverters.IsNotNull });
+			warning.Bind(IsVisibleProperty, new Binding("LockNote") { Converter = ObjectConverters.IsNotNull });
 			content.Children.Add(warning);
 
 			var settings = new StackPanel();
-			// CanEdit disables every game setting below at once; the warning above stays outside
+			// Editable disables every game setting below at once; the warning above stays outside
 			// this panel so it is still readable.
-			settings.Bind(IsEnabledProperty, new Binding("CanEdit"));
-			settings.Children.Add(ChoiceRow("Display mode", "DisplayModes", "SelectedDisplayMode", &XamlClosure_6.Build_4, services));
-			settings.Children.Add(ChoiceRow("Resolution", "Resolutions", "SelectedResolution", &XamlClosure_6.Build_5, services));
+			settings.Bind(IsEnabledProperty, new Binding("Editable"));
+			settings.Children.Add(ChoiceRow("Display mode", "WindowModes", "WindowMode", &XamlClosure_6.Build_4, services));
+			settings.Children.Add(ChoiceRow("Resolution", "Resolutions", "Resolution", &XamlClosure_6.Build_5, services));
 			settings.Children.Add(ToggleRow("VSync", "VSync"));
-			settings.Children.Add(ChoiceRow("Frame limit", "FrameLimits", "SelectedFrameLimit", &XamlClosure_6.Build_6, services));
+			settings.Children.Add(ChoiceRow("Frame limit", "FrameLimits", "FrameLimit", &XamlClosure_6.Build_6, services));
 			// Interface scale and text size snap in steps of 5 inside their ranges, so 75 to 150
 			// gives 16 positions; the volume sliders move freely from 0 to 100.
-			settings.Children.Add(SliderRow("Interface scale", 75, 150, "UiScale", true));
-			settings.Children.Add(SliderRow("Text size", 80, 150, "TextScale", true));
-			settings.Children.Add(ChoiceRow("Language", "Languages", "SelectedLanguage", &XamlClosure_6.Build_7, services));
+			settings.Children.Add(SliderRow("Interface scale", 75, 150, "InterfaceScale", true));
+			settings.Children.Add(SliderRow("Text size", 80, 150, "TextSize", true));
+			settings.Children.Add(ChoiceRow("Language", "Languages", "Language", &XamlClosure_6.Build_7, services));
 			settings.Children.Add(Heading("Audio"));
-			settings.Children.Add(SliderRow("Master volume", 0, 100, "MasterVolume", false));
-			settings.Children.Add(SliderRow("Music", 0, 100, "MusicVolume", false));
-			settings.Children.Add(SliderRow("Sound effects", 0, 100, "EffectsVolume", false));
-			settings.Children.Add(SliderRow("Voices", 0, 100, "VoiceVolume", false));
+			settings.Children.Add(SliderRow("Master volume", 0, 100, "Master", false));
+			settings.Children.Add(SliderRow("Music", 0, 100, "Music", false));
+			settings.Children.Add(SliderRow("Sound effects", 0, 100, "Effects", false));
+			settings.Children.Add(SliderRow("Voices", 0, 100, "Voice", false));
 			content.Children.Add(settings);
 
 			panel.Children.Add(content);
