@@ -5,7 +5,11 @@ using Avalonia.Headless;
 
 namespace GameLauncher.Tests;
 
-/// <summary>The launcher's own App, with its styles and resources, on the headless platform.</summary>
+/// <summary>
+/// The launcher's own App, with its styles and resources, on the headless platform: the window
+/// test opens the launcher's views, and the job tests get a UI thread for code that posts to
+/// Avalonia's dispatcher.
+/// </summary>
 public static class HeadlessApp
 {
     public static AppBuilder BuildAvaloniaApp() =>
