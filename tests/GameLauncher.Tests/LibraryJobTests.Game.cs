@@ -42,7 +42,8 @@ public sealed partial class LibraryJobTests
 
         Assert.Equal("1680x1050", options.Resolution!.Value);
         Assert.Equal("en", options.Language!.Value);
-        Assert.Contains(options.Languages, language => language.Value == "en");
+        // The list comes from the played version's data folder; without it only English is offered.
+        Assert.Contains(options.Languages, language => language.Value == "fr");
         options.VSync = false;
         options.Master = 42;
 

@@ -1,4 +1,5 @@
 using System.IO.Compression;
+using System.Text.Json.Nodes;
 using GameLauncher.Library;
 using GameLauncher.ViewModels;
 
@@ -30,8 +31,12 @@ public sealed partial class LibraryJobTests : IDisposable
         File.WriteAllText(Path.Combine(folder, "Game.App"), "");
         if (content)
         {
-            foreach (var file in new[] { "Game.*", "Engine.*" }.SelectMany(name => Directory.GetFiles(AppContext.BaseDirectory, name)))
-                File.Copy(file, Path.Combine(folder, Path.GetFileName(file)), overwrite: true);
+            // The game's program and every library its dependency list names, as a release package holds them.
+            var deps = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Game.App.deps.json")))!;
+            var libraries = deps["targets"]!.AsObject().Single().Value!.AsObject()
+                .SelectMany(library => library.Value!["runtime"]?.AsObject().Select(file => Path.GetFileName(file.Key)) ?? []);
+            foreach (var file in libraries.Concat(["Game.App", "Game.App.deps.json", "Game.App.runtimeconfig.json"]))
+                File.Copy(Path.Combine(AppContext.BaseDirectory, file), Path.Combine(folder, file), overwrite: true);
             // The base content, which the content library lays beside every program that uses it.
             var data = Path.Combine(AppContext.BaseDirectory, "data");
             foreach (var file in Directory.GetFiles(data, "*", SearchOption.AllDirectories))
