@@ -115,6 +115,22 @@ public sealed partial class LibraryJobTests : IDisposable
     }
 
     [Fact]
+    public void AMissingRequirementAFolderWithoutManifestAndDamagedSettingsAreRefused()
+    {
+        Install("1.0");
+        Mod("needs", """{"schemaVersion": 1, "id": "test.needs", "loadOrder": 1, "requires": ["test.gone"], "files": []}""");
+        var state = State();
+        state.ChangeSettings(settings => settings with { EnabledMods = ["test.needs"] });
+
+        Assert.Equal("Mod test.needs: It needs test.gone, which is not on.", state.PlayBlocker());
+        var notAMod = Directory.CreateDirectory(Path.Combine(_root, "not-a-mod")).FullName;
+        Assert.Throws<InvalidDataException>(() => new ModsViewModel(state).AddFolder(notAMod));
+        // App shows this message in its fallback window.
+        File.WriteAllText(_paths.SettingsFile, """{"channel": null}""");
+        Assert.Contains(_paths.SettingsFile, Assert.Throws<InvalidDataException>(State).Message);
+    }
+
+    [Fact]
     public async Task TheInstallFolderMoves()
     {
         Install("1.0");
