@@ -1,13 +1,17 @@
 using Avalonia;
 using Avalonia.Headless;
 
-[assembly: Avalonia.Headless.AvaloniaTestApplication(typeof(GameLauncher.Tests.HeadlessApp))]
+[assembly: AvaloniaTestApplication(typeof(GameLauncher.Tests.HeadlessApp))]
 
 namespace GameLauncher.Tests;
 
-/// <summary>A headless UI thread for the tests whose code posts to Avalonia's dispatcher.</summary>
-public sealed class HeadlessApp : Application
+/// <summary>
+/// The launcher's own App, with its styles and resources, on the headless platform: the window
+/// test opens the launcher's views, and the job tests get a UI thread for code that posts to
+/// Avalonia's dispatcher.
+/// </summary>
+public static class HeadlessApp
 {
     public static AppBuilder BuildAvaloniaApp() =>
-        AppBuilder.Configure<HeadlessApp>().UseHeadless(new AvaloniaHeadlessPlatformOptions());
+        AppBuilder.Configure<App>().UseHeadless(new AvaloniaHeadlessPlatformOptions());
 }

@@ -1,4 +1,5 @@
 using System.IO.Compression;
+using System.Text.Json.Nodes;
 using GameLauncher.Library;
 using GameLauncher.ViewModels;
 
@@ -30,8 +31,12 @@ public sealed partial class LibraryJobTests : IDisposable
         File.WriteAllText(Path.Combine(folder, "Game.App"), "");
         if (content)
         {
-            foreach (var file in new[] { "Game.*", "Engine.*" }.SelectMany(name => Directory.GetFiles(AppContext.BaseDirectory, name)))
-                File.Copy(file, Path.Combine(folder, Path.GetFileName(file)), overwrite: true);
+            // The game's program and every library its dependency list names, as a release package holds them.
+            var deps = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Game.App.deps.json")))!;
+            var libraries = deps["targets"]!.AsObject().Single().Value!.AsObject()
+                .SelectMany(library => library.Value!["runtime"]?.AsObject().Select(file => Path.GetFileName(file.Key)) ?? []);
+            foreach (var file in libraries.Concat(["Game.App", "Game.App.deps.json", "Game.App.runtimeconfig.json"]))
+                File.Copy(Path.Combine(AppContext.BaseDirectory, file), Path.Combine(folder, file), overwrite: true);
             // The base content, which the content library lays beside every program that uses it.
             var data = Path.Combine(AppContext.BaseDirectory, "data");
             foreach (var file in Directory.GetFiles(data, "*", SearchOption.AllDirectories))
@@ -107,6 +112,22 @@ public sealed partial class LibraryJobTests : IDisposable
         Assert.Equal([1, 2, 3], mods.Rows.Select(row => row.Position));
         Assert.Equal("3 of 3 on · 1 cannot load", mods.Summary);
         Assert.Equal("Mod test.broken: Its file gone.json is missing.", state.PlayBlocker());
+    }
+
+    [Fact]
+    public void AMissingRequirementAFolderWithoutManifestAndDamagedSettingsAreRefused()
+    {
+        Install("1.0");
+        Mod("needs", """{"schemaVersion": 1, "id": "test.needs", "loadOrder": 1, "requires": ["test.gone"], "files": []}""");
+        var state = State();
+        state.ChangeSettings(settings => settings with { EnabledMods = ["test.needs"] });
+
+        Assert.Equal("Mod test.needs: It needs test.gone, which is not on.", state.PlayBlocker());
+        var notAMod = Directory.CreateDirectory(Path.Combine(_root, "not-a-mod")).FullName;
+        Assert.Throws<InvalidDataException>(() => new ModsViewModel(state).AddFolder(notAMod));
+        // App shows this message in its fallback window.
+        File.WriteAllText(_paths.SettingsFile, """{"channel": null}""");
+        Assert.Contains(_paths.SettingsFile, Assert.Throws<InvalidDataException>(State).Message);
     }
 
     [Fact]
