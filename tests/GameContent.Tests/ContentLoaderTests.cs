@@ -4,7 +4,7 @@ using Game.Content;
 namespace GameContent.Tests;
 
 /// <summary>The content jobs through ContentLoader, as the stand-in game reaches them, on the base content and made-up mods.</summary>
-public sealed class ContentLoaderTests : IDisposable
+public sealed partial class ContentLoaderTests : IDisposable
 {
     private static readonly string Base = Path.Combine(AppContext.BaseDirectory, "data");
     private readonly string _mods = Directory.CreateTempSubdirectory("content-loader-").FullName;
