@@ -776,6 +776,7 @@ internal static class ShipSternCluster
             else
                 for (int repeat = 0; repeat < 3; repeat++)
                 {
+                    int before = placed.Count;
                     if (
                         !ShipEngineFittings.Install(
                             content,
@@ -786,12 +787,12 @@ internal static class ShipSternCluster
                         )
                     )
                         break;
-                    // Each fitting counts its own engines, with at least one outlet. The housing
-                    // itself counts none.
-                    delivered += Math.Max(
+                    // Each fitting counts its own engines, with at least one outlet, and so does
+                    // the twin of a mirrored pair. The housing itself counts none.
+                    delivered += placed.Skip(before).Sum(fitting => Math.Max(
                         1,
-                        placed[^1].Module.Engines.Length
-                    );
+                        fitting.Module.Engines.Length
+                    ));
                 }
         }
         return delivered;

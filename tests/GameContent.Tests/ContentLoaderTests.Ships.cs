@@ -31,12 +31,14 @@ public sealed partial class ContentLoaderTests
         var model = content.Models[id];
         var measures = content.ShipClassMeasures(id)!;
 
-        // Keel segments joined end to end, with the side masses, the decks and the stern's drives
-        // and filled housing that the class's band asks for, and the body's wings still seated.
+        // Keel segments joined end to end, with the side masses, the decks and the stern's drive and
+        // filled housing that the class's band asks for, and the body's wings still seated.
         Assert.True(measures.Stations > 1);
         Assert.Empty(measures.Shortfalls);
         Assert.Superset(new HashSet<string> { "hull", "bow", "stern", "wing", "deck", "drive", "housing", "nozzle" }, model.Parts.Select(part => part.MeshName!).ToHashSet());
-        Assert.InRange(model.Engines.Length, 1, 8);
+        // The stern's layout fires three outlets, its drive and the pair of nozzles in its housing,
+        // which is the class's minimum, so no plain rows of drives are added.
+        Assert.Equal(3, model.Engines.Length);
     }
 
     /// <summary>
@@ -111,7 +113,7 @@ public sealed partial class ContentLoaderTests
             ["measures"] = JsonNode.Parse("""{ "detailRatio": 0.3, "hullMasses": 5, "layerTiers": 2, "partCount": 9, "outlets": 4, "sternOutlets": 4, "housings": 1, "engineSpread": 10, "fittingSpacing": 2 }"""),
             ["masses"] = JsonNode.Parse("""[{ "offset": { "x": 0.6, "y": 0, "z": 0 }, "size": { "x": 0.3, "y": 0.5, "z": 0.6 }, "moduleId": "made.module.hull", "lateral": true }]"""),
             ["superstructure"] = JsonNode.Parse("""[{ "offset": { "x": 0, "y": 0.6, "z": 0 }, "size": { "x": 0.4, "y": 0.5, "z": 0.3 }, "moduleId": "made.module.deck", "role": "deck", "tier": 1, "keelStation": 0, "baseAspect": 1 }]"""),
-            ["engines"] = JsonNode.Parse("""[{ "offset": { "x": 0.3, "y": 0, "z": -0.5 }, "size": { "x": 0.1, "y": 0.1, "z": 0.1 }, "moduleId": "made.module.drive" }, { "offset": { "x": 0, "y": 0, "z": -0.5 }, "size": { "x": 0.1, "y": 0.3, "z": 0.1 }, "moduleId": "made.module.housing", "housing": true }]"""),
+            ["engines"] = JsonNode.Parse("""[{ "offset": { "x": 0, "y": 0.3, "z": -0.5 }, "size": { "x": 0.1, "y": 0.1, "z": 0.1 }, "moduleId": "made.module.drive" }, { "offset": { "x": 0, "y": -0.3, "z": -0.5 }, "size": { "x": 0.1, "y": 0.3, "z": 0.1 }, "moduleId": "made.module.housing", "housing": true }]"""),
             ["segments"] = new JsonArray(Segment("fore", Part("bow", 0, 70, 0)), Segment("body", Part("wing", 20, 0, 0), Part("wing", -20, 0, 0, true)), Segment("aft", Part("stern", 0, -60, 0), Part("drive", 0, -74, 1))),
         };
         JsonNode Band(float minimum, float lower, float median, float upper, float maximum) => new JsonObject
