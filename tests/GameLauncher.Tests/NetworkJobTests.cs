@@ -24,8 +24,8 @@ public sealed class NetworkJobTests : IAsyncLifetime
 
     public async ValueTask InitializeAsync()
     {
-        // Stands for the built stand-in game until it exists: its program, of bytes that do not
-        // pack, so the package has four real pieces.
+        // The stand-in game's program, of random bytes that do not compress, so the package the
+        // stand-in server builds from it has a real size and four real pieces.
         var game = Directory.CreateDirectory(Path.Combine(_root, "game")).FullName;
         File.WriteAllBytes(Path.Combine(game, OperatingSystem.IsWindows() ? "Game.App.exe" : "Game.App"),
             RandomNumberGenerator.GetBytes(200_000));
