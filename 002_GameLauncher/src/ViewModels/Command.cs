@@ -33,14 +33,17 @@ public sealed class Command : ICommand
     public bool CanExecute(object? parameter) => !_running && _can();
 
     /// <summary>
-    /// async void because ICommand returns nothing; every exception is caught here, since an
+    /// async void because ICommand returns nothing; ExecuteAsync catches every exception, since an
     /// escaping one could not be awaited by anyone.
     /// </summary>
-    public async void Execute(object? parameter)
+    public async void Execute(object? parameter) => await ExecuteAsync();
+
+    /// <summary>The run itself, for a caller that waits for it to end; a failure is reported, not thrown.</summary>
+    public async Task ExecuteAsync()
     {
         // Checked again here because a caller such as a state handler can call Execute directly
         // without asking first.
-        if (!CanExecute(parameter)) return;
+        if (!CanExecute(null)) return;
 
         _running = true;
         Refresh();
