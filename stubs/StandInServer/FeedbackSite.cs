@@ -1,9 +1,10 @@
 // Stands in for the feedback site: polls of each kind the launcher shows (single, multiple, rating
 // with five scores, ideas), the ideas with their votes, and the player's reports with the studio's
-// reply. Everything is kept in memory, so what the launcher sends is what comes back. Calls without
-// a token never get here (StandInServer refuses them).
+// reply and the log sent with each. Everything is kept in memory, so what the launcher sends is
+// what comes back. Calls without a token never get here (StandInServer refuses them).
 
 using System.Globalization;
+using System.Text;
 
 namespace StandIn;
 
@@ -37,12 +38,12 @@ internal sealed class FeedbackSite
     }
 
     private sealed record Report(string Id, string Kind, string Title, string State, string FixedIn,
-        string Reply, string RepliedAt, string Date, string GameVersion);
+        string Reply, string RepliedAt, string Date, string GameVersion, string Log);
 
     private sealed record AnswerBody(string[]? Choices);
     private sealed record IdeaBody(string? Title, string? Body);
     private sealed record VoteBody(bool Vote);
-    private sealed record ReportBody(string? Kind, string? Title, string? Body, string? GameVersion);
+    private sealed record ReportBody(string? Kind, string? Title, string? Body, string? GameVersion, string? LogFile);
 
     private readonly Lock _gate = new();
     private int _lastId;
@@ -93,7 +94,7 @@ internal sealed class FeedbackSite
     private readonly List<Report> _reports =
     [
         new("blank-fleet-screen", "bug", "The fleet screen stays blank after loading a save", "fixed", "0.9.0",
-            "Thank you: this is fixed in 0.9.0.", "2026-05-11T09:30:00Z", "2026-04-28", "0.8.0"),
+            "Thank you: this is fixed in 0.9.0.", "2026-05-11T09:30:00Z", "2026-04-28", "0.8.0", ""),
     ];
 
     public void Map(RouteGroupBuilder site)
@@ -218,9 +219,20 @@ internal sealed class FeedbackSite
             return StandInServer.Error(400, "A report needs its kind, a title of at least four letters and a text of at least ten.");
         }
 
+        // The log comes as its contents in base 64, and is listed back as its text.
+        string log;
+        try
+        {
+            log = Encoding.UTF8.GetString(Convert.FromBase64String(report.LogFile ?? ""));
+        }
+        catch (FormatException)
+        {
+            return StandInServer.Error(400, "The log is not in base 64.");
+        }
+
         // The newest report comes first; the studio has not seen or answered it yet.
         _reports.Insert(0, new(NewId("report"), report.Kind, report.Title!.Trim(), "new", "", "", "",
-            DateTime.UtcNow.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture), report.GameVersion ?? ""));
+            DateTime.UtcNow.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture), report.GameVersion ?? "", log));
         return StandInServer.Ok();
     }
 }
