@@ -1,5 +1,6 @@
 using System.Security.Cryptography;
 using System.Text.Json;
+using GameLauncher.Accounts;
 using GameLauncher.Feedback;
 using GameLauncher.Library;
 using GameLauncher.Releases;
@@ -158,27 +159,41 @@ public sealed class NetworkJobTests : IAsyncLifetime
     }
 
     [Fact]
-    public async Task TheFeedbackCallsWorkWithAToken()
+    public async Task AnActivatedPlayerAnswersVotesAddsAnIdeaAndSendsAReportWithTheGameLog()
     {
+        // Behind the licence: an activation of the test's own, read at start; no session check is run.
+        var paths = new LauncherPaths(Path.Combine(_root, "launcher"));
+        paths.CreateFolders();
+        new Activation { Machine = Guid.NewGuid(), Token = Token, Grants = ["game"] }.Write(paths.ActivationFile);
+        File.WriteAllText(Path.Combine(paths.Logs, "game-1.log"), "The map stays dark after loading.");
         var state = State();
-        Assert.False(new FeedbackViewModel(state).IsSignedIn);
-        var client = state.FeedbackClient!;
+        var feedback = new MainViewModel(state).Feedback;
+        await feedback.LoadAsync(CancellationToken.None);
 
-        var polls = (await client.PollsAsync(Token, CancellationToken.None)).Polls;
-        var single = polls.Single(poll => poll.Kind == "single");
-        await client.AnswerAsync(Token, single.Id, [single.Options[1].Id], CancellationToken.None);
-        var ideasPoll = polls.Single(poll => poll.Kind == "ideas");
-        var idea = (await client.IdeasAsync(Token, ideasPoll.Id, CancellationToken.None)).Ideas[0];
-        await client.VoteAsync(Token, idea.Id, true, CancellationToken.None);
-        await client.PostIdeaAsync(Token, ideasPoll.Id, "Fleets that keep their names", "", CancellationToken.None);
-        await client.SendReportAsync(Token, new ReportDraft { Kind = "bug", Title = "The map stays dark", Body = "After loading a save the map is dark." },
-            LauncherState.LauncherVersion, CancellationToken.None);
+        var single = feedback.Polls.Single(poll => poll.IsSingle);
+        single.Options[1].IsSelected = true;
+        await single.AnswerCommand.ExecuteAsync();
+        var ideas = feedback.Polls.Single(poll => poll.IsIdeas);
+        await ideas.ToggleIdeasCommand.ExecuteAsync();
+        await ideas.Ideas[0].VoteCommand.ExecuteAsync();
+        ideas.NewIdeaTitle = "Fleets that keep their names";
+        await ideas.PostIdeaCommand.ExecuteAsync();
+        feedback.Report.Title = "The map stays dark";
+        feedback.Report.Body = "After loading a save the map is dark.";
+        await feedback.Report.SendCommand.ExecuteAsync();
 
-        Assert.Equal([single.Options[1].Id], (await client.PollsAsync(Token, CancellationToken.None)).Polls.Single(poll => poll.Id == single.Id).MyChoices);
-        var ideas = (await client.IdeasAsync(Token, ideasPoll.Id, CancellationToken.None)).Ideas;
-        Assert.Equal(idea with { Voted = true, Votes = idea.Votes + 1 }, ideas.Single(shown => shown.Id == idea.Id));
-        Assert.Contains(ideas, shown => shown is { Mine: true, State: "waiting", Title: "Fleets that keep their names" });
-        Assert.Equal("The map stays dark", (await client.ReportsAsync(Token, CancellationToken.None)).Reports[0].Title);
+        Assert.Equal("Bug report sent. Thank you. Follow it under My reports.", state.Status);
+        Assert.Equal("Change answer", feedback.Polls.Single(poll => poll.IsSingle).AnswerText);
+        Assert.True(feedback.Polls.Single(poll => poll.IsSingle).Options[1].IsSelected);
+        Assert.Equal(("Voted ✓", "42 votes"), (ideas.Ideas[0].VoteText, ideas.Ideas[0].VotesText));
+        Assert.Equal("Your idea · waiting for review",
+            ideas.Ideas.Single(idea => idea.Title == "Fleets that keep their names").StateText);
+        Assert.Equal("The map stays dark", feedback.MyReports[0].Title);
+        // The site lists back the log it was sent.
+        using var mine = new HttpRequestMessage(HttpMethod.Get, _address + "/api/feedback/reports")
+            { Headers = { Authorization = new("Bearer", Token) } };
+        var listed = JsonDocument.Parse(await (await state.Http.SendAsync(mine)).Content.ReadAsStringAsync()).RootElement;
+        Assert.Equal("The map stays dark after loading.", listed.GetProperty("reports")[0].GetProperty("log").GetString());
     }
 
     [Fact]
