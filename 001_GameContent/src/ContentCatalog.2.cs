@@ -1,3 +1,8 @@
+using DataAssets = global::Game.Data.DataAssets;
+using TextAssets = global::Game.Text.TextAssets;
+using NumberFormattingOptions = global::Game.Text.NumberFormattingOptions;
+using TextFormattingOptions = global::Game.Text.TextFormattingOptions;
+
 namespace Game.Content;
 
 public sealed partial class AuthoredContentCatalog

@@ -48,3 +48,13 @@ public sealed partial class TextLanguageManifest
     [Equatable(0)]
     public Dictionary<string, NamedText> Sections { get; init; } = [];
 }
+
+/// <summary>The json source generation context for content documents.</summary>
+[JsonSourceGenerationOptions(PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase, UnmappedMemberHandling = JsonUnmappedMemberHandling.Disallow, AllowDuplicateProperties = false, RespectNullableAnnotations = true)]
+[JsonSerializable(typeof(ContentDocument))]
+[JsonSerializable(typeof(ModManifest))]
+[JsonSerializable(typeof(TextDocument))]
+[JsonSerializable(typeof(TextLanguageManifest))]
+[JsonSerializable(typeof(BattleControlKeysDefinition))]
+[JsonSerializable(typeof(ColorGradeFile))]
+internal sealed partial class ContentJsonContext : JsonSerializerContext;

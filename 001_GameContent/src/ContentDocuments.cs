@@ -19,3 +19,20 @@ public sealed record TextDocument
 (
 	Dictionary<string, TextDefinition> Values
 );
+
+
+
+[JsonSourceGenerationOptions
+(
+	RespectNullableAnnotations = true,
+	UnmappedMemberHandling = JsonUnmappedMemberHandling.Disallow,
+	PropertyNamingPolicy = JsonKnownNamingPolicy.CamelCase,
+	AllowDuplicateProperties = false
+)]
+[JsonSerializable(typeof(TextDocument))]
+[JsonSerializable(typeof(TextLanguageManifest))]
+[JsonSerializable(typeof(ContentDocument))]
+[JsonSerializable(typeof(ModManifest))]		
+[JsonSerializable(typeof(BattleControlKeysDefinition))]
+[JsonSerializable(typeof(ColorGradeFile))]
+internal sealed partial class ContentJsonContext : JsonSerializerContext {};

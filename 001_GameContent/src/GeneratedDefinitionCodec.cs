@@ -1,3 +1,5 @@
+using Game.Map;
+using Game.Procedural;
 using Path = System.IO.Path;
 
 namespace Game.Content;

@@ -344,4 +344,18 @@ namespace Game.Content
 		public List<TextureFingerprint> Textures { get; set; } = [];
 		public List<ModelModuleDefinition> Modules { get; set; } = [];
 	}
+
+	[JsonSerializable(typeof(object[]))]
+	[JsonSerializable(typeof(VisualGenerationDefinition[]))]
+	[JsonSerializable(typeof(PlanetDefinition[]))]
+	[JsonSerializable(typeof(MapSceneDefinition[]))]
+	[JsonSerializable(typeof(ModelDefinition[]))]
+	[JsonSerializable(typeof(TextureFingerprint[]))]
+	[JsonSerializable(typeof(ModelModuleDefinition[]))]
+	[JsonSerializable(typeof(ShipKitDefinition[]))]
+	[JsonSerializable(typeof(ShipSegmentCatalogDefinition[]))]
+	[JsonSerializable(typeof(FactionDesignFingerprint[]))]
+	internal sealed partial class GenerationFingerprintJsonContext : JsonSerializerContext
+	{
+	}
 }

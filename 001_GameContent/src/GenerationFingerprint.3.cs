@@ -41,3 +41,15 @@ public record MaterialVariationDefinition
     public required FloatRangeDefinition AttachmentDistance { get; init; }
     public required FloatRangeDefinition AttachmentAngleJitter { get; init; }
 }
+
+[JsonSerializable(typeof(object[]))]
+[JsonSerializable(typeof(VisualGenerationDefinition[]))]
+[JsonSerializable(typeof(PlanetDefinition[]))]
+[JsonSerializable(typeof(MapSceneDefinition[]))]
+[JsonSerializable(typeof(ModelDefinition[]))]
+[JsonSerializable(typeof(TextureFingerprint[]))]
+[JsonSerializable(typeof(ModelModuleDefinition[]))]
+[JsonSerializable(typeof(ShipKitDefinition[]))]
+[JsonSerializable(typeof(ShipSegmentCatalogDefinition[]))]
+[JsonSerializable(typeof(FactionDesignFingerprint[]))]
+internal sealed partial class GenerationFingerprintJsonContext : JsonSerializerContext { }

@@ -130,3 +130,20 @@ public record struct FactionDesignFingerprint(string GameObjectName, long Varian
     public long CatalogVariantLayout;
     public long CatalogTemplateIdentity;
 };
+
+[JsonSerializable(typeof(object[]))]
+// Worldgen structs & enums
+[JsonSerializable(typeof(VisualGenerationDefinition[]))]
+[JsonSerializable(typeof(PlanetDefinition[]))]
+[JsonSerializable(typeof(MapSceneDefinition[]))]
+// Object structs & enums
+[JsonSerializable(typeof(ModelDefinition[]))]
+[JsonSerializable(typeof(TextureFingerprint[]))]
+[JsonSerializable(typeof(ModelModuleDefinition[]))]
+[JsonSerializable(typeof(ShipKitDefinition[]))]
+[JsonSerializable(typeof(ShipSegmentCatalogDefinition[]))]
+
+[JsonSerializable(typeof(FactionDesignFingerprint[]))]
+internal sealed partial class GenerationFingerprintJsonContext : JsonSerializerContext
+{
+}

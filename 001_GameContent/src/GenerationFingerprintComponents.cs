@@ -4,6 +4,18 @@ namespace Game.Content;
 
 public sealed record PositionDefinition(float X, float Y, float Z);
 
+[JsonSerializable(typeof(object[]))]
+[JsonSerializable(typeof(VisualGenerationDefinition[]))]
+[JsonSerializable(typeof(PlanetDefinition[]))]
+[JsonSerializable(typeof(MapSceneDefinition[]))]
+[JsonSerializable(typeof(ModelDefinition[]))]
+[JsonSerializable(typeof(TextureFingerprint[]))]
+[JsonSerializable(typeof(ModelModuleDefinition[]))]
+[JsonSerializable(typeof(ShipKitDefinition[]))]
+[JsonSerializable(typeof(ShipSegmentCatalogDefinition[]))]
+[JsonSerializable(typeof(FactionDesignFingerprint[]))]
+internal sealed partial class GenerationFingerprintJsonContext : JsonSerializerContext;
+
 public sealed record ShipSegmentDefinition
 {
     public required string Role { get; init; }

@@ -4,7 +4,10 @@ using System.IO;
 using System.Linq;
 using System.Text.Json;
 using System.Text.Json.Nodes;
+using Engine.Files.Data;
 using Engine.Math;
+using Game.Shell;
+using MidaVik.GameModel;
 
 namespace Game.Content;
 
