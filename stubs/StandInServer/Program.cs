@@ -1,6 +1,9 @@
-// Starts the stand-in server (StandInServer.cs says what it stands in for) from the command line:
+// Stands in for the servers the launcher talks to, none of which can be had here: the release list
+// with its packages, the news page, the key service (a licence server that refuses every key) and
+// the feedback site. This starts it from the command line:
 //     StandInServer --gameFolder <built stand-in game> --dataFolder <base content> [--urls <address>]
-// The address defaults to appsettings.json (127.0.0.1, a free port). The address it listens on is
+// The address defaults to appsettings.json (127.0.0.1, a free port); the launcher's shipped
+// endpoints.json names http://127.0.0.1:5290. The address it listens on is
 // printed as the first line, and it runs until it is stopped.
 
 using StandIn;
