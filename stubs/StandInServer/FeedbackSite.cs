@@ -1,7 +1,8 @@
 // Stands in for the feedback site: polls of each kind the launcher shows (single, multiple, rating
 // with five scores, ideas), the ideas with their votes, and the player's reports with the studio's
 // reply. Everything is kept in memory, so what the launcher sends is what comes back. Calls without
-// a token never get here (StandInServer refuses them).
+// a token never get here (StandInServer refuses them); any bearer token is taken, since the licence
+// server never gives one and only a test hands one in.
 
 using System.Globalization;
 
@@ -182,11 +183,6 @@ internal sealed class FeedbackSite
             return StandInServer.Error(404, "There is no poll " + pollId + ".");
         }
 
-        if ((idea.Title?.Trim().Length ?? 0) < 4)
-        {
-            return StandInServer.Error(400, "An idea needs a title of at least four letters.");
-        }
-
         // A new idea waits for the studio's review; until then only the player sees it.
         _ideas.Add(new()
         {
@@ -213,11 +209,6 @@ internal sealed class FeedbackSite
 
     private IResult Send(ReportBody report)
     {
-        if (report.Kind is null || (report.Title?.Trim().Length ?? 0) < 4 || (report.Body?.Trim().Length ?? 0) < 10)
-        {
-            return StandInServer.Error(400, "A report needs its kind, a title of at least four letters and a text of at least ten.");
-        }
-
         // The newest report comes first; the studio has not seen or answered it yet.
         _reports.Insert(0, new(NewId("report"), report.Kind, report.Title!.Trim(), "new", "", "", "",
             DateTime.UtcNow.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture), report.GameVersion ?? ""));

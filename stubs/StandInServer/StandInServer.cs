@@ -2,7 +2,8 @@
 // list with its packages, the news page, the key service (the licence server) and the feedback
 // site. It answers as the launcher's code expects: every answer is JSON, {} for ok and
 // {"error": "…"} for a failure, because the key service's client reads the body before the status.
-// The licence server always refuses, so only demo packages can be downloaded.
+// The licence server always refuses, so only demo packages can be downloaded. The feedback site
+// takes any bearer token, since the licence server never gives one and only a test hands one in.
 
 namespace StandIn;
 
@@ -26,7 +27,7 @@ public static class StandInServer
         // not read) still answers JSON.
         app.UseStatusCodePages(context => Error(context.HttpContext.Response.StatusCode,
             "The server answered " + context.HttpContext.Response.StatusCode + ".").ExecuteAsync(context.HttpContext));
-        // The feedback site takes part only with a token, whatever the call.
+        // The feedback site takes part only with a token, whatever the call; any bearer token will do.
         app.Use((context, next) =>
             !context.Request.Path.StartsWithSegments("/api/feedback")
             || context.Request.Headers.Authorization.ToString().StartsWith("Bearer ", StringComparison.Ordinal)
