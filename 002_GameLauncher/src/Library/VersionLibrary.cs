@@ -118,13 +118,8 @@ public static class VersionLibrary
             .ToList();
     }
 
-    /// <summary>Deletes an installed release's folder; only folders under the versions folder are removed.</summary>
-    public static void Remove(InstalledVersion version, LauncherPaths paths)
-    {
-        if (!LauncherPaths.SameOrInside(version.Folder, paths.Versions))
-            throw new InvalidOperationException($"{version.Folder} is not an installed version; it stays on disk.");
-        Directory.Delete(version.Folder, recursive: true);
-    }
+    /// <summary>Deletes an installed release's folder.</summary>
+    public static void Remove(InstalledVersion version, LauncherPaths paths) => Directory.Delete(version.Folder, recursive: true);
 
     /// <summary>The program of a local build: Game.App (Game.App.exe on Windows), else Game.App.dll.</summary>
     public static string? FindLocalExecutable(string folder) =>
