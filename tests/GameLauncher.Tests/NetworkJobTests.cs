@@ -45,6 +45,17 @@ public sealed class NetworkJobTests : IAsyncLifetime
         Directory.Delete(_root, recursive: true);
     }
 
+    /// <summary>Runs a command as a click does, and waits until what it does shows.</summary>
+    private static async Task Click(System.Windows.Input.ICommand command, Func<bool> done)
+    {
+        command.Execute(null);
+        for (var waited = 0; !done(); waited += 20)
+        {
+            Assert.True(waited < 10_000, "The command's outcome did not show.");
+            await Task.Delay(20);
+        }
+    }
+
     private LauncherState State() => new(new LauncherPaths(Path.Combine(_root, "launcher")),
         new LauncherEndpoints(_address + "/releases.json", _address + "/news.json", _address + "/api", ""));
 
@@ -172,15 +183,15 @@ public sealed class NetworkJobTests : IAsyncLifetime
 
         var single = feedback.Polls.Single(poll => poll.IsSingle);
         single.Options[1].IsSelected = true;
-        await single.AnswerCommand.ExecuteAsync();
+        await Click(single.AnswerCommand, () => feedback.Polls.Single(poll => poll.IsSingle).AnswerText == "Change answer");
         var ideas = feedback.Polls.Single(poll => poll.IsIdeas);
-        await ideas.ToggleIdeasCommand.ExecuteAsync();
-        await ideas.Ideas[0].VoteCommand.ExecuteAsync();
+        await Click(ideas.ToggleIdeasCommand, () => ideas.Ideas.Count > 0);
+        await Click(ideas.Ideas[0].VoteCommand, () => ideas.Ideas[0].VoteText == "Voted ✓");
         ideas.NewIdeaTitle = "Fleets that keep their names";
-        await ideas.PostIdeaCommand.ExecuteAsync();
+        await Click(ideas.PostIdeaCommand, () => ideas.Ideas.Any(idea => idea.Title == "Fleets that keep their names"));
         feedback.Report.Title = "The map stays dark";
         feedback.Report.Body = "After loading a save the map is dark.";
-        await feedback.Report.SendCommand.ExecuteAsync();
+        await Click(feedback.Report.SendCommand, () => feedback.MyReports.Count > 1);
 
         Assert.Equal("Bug report sent. Thank you. Follow it under My reports.", state.Status);
         Assert.Equal("Change answer", feedback.Polls.Single(poll => poll.IsSingle).AnswerText);
