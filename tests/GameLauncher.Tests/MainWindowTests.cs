@@ -3,6 +3,7 @@ using Avalonia.Headless.XUnit;
 using Avalonia.Logging;
 using Avalonia.Threading;
 using Avalonia.VisualTree;
+using GameLauncher.GameSettings;
 using GameLauncher.Library;
 using GameLauncher.ViewModels;
 using GameLauncher.Views;
@@ -40,6 +41,16 @@ public sealed class MainWindowTests : IDisposable
         Assert.Contains(state.Paths.InstallRoot, settings);
         Assert.Contains("Saves and game settings", settings);
         Assert.Contains("Windowed full-size", settings);
+        // A size picked in the view is saved; one the game writes afterwards outlives a reload.
+        var options = model.GameOptions;
+        window.GetVisualDescendants().OfType<ComboBox>().Single(box => box.ItemsSource == options.Resolutions)
+            .SelectedItem = options.Resolutions.Single(size => size.Value == "2560x1440");
+        var presentation = Path.Combine(state.Paths.Saves, "presentation-settings.json");
+        File.WriteAllText(presentation, """{"Width": 1680, "Height": 1050}""");
+        state.ChangeSettings(same => same);
+        Dispatcher.UIThread.RunJobs();
+        Assert.Equal("1680x1050", options.Resolution!.Value);
+        Assert.Equal(1050, GameSettingsFile.Open(presentation).Int("Height", 0));
         var playBar = Texts(window.GetVisualDescendants().OfType<PlayBarView>().Single());
         Assert.Contains(state.PlayBlocker(), playBar);
         Assert.Contains("Bought the game on itch.io?", playBar);

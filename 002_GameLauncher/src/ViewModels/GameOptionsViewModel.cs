@@ -12,6 +12,7 @@ public sealed class GameOptionsViewModel : ViewModel
     private readonly LauncherState _state;
     private GameSettingsFile? _presentation;
     private GameSettingsFile? _audio;
+    private bool _reloading;
 
     public GameOptionsViewModel(LauncherState state)
     {
@@ -137,8 +138,11 @@ public sealed class GameOptionsViewModel : ViewModel
 
         Languages = ReadLanguages();
         // An empty name tells the view every property may have changed, since both files and both
-        // lists were replaced.
+        // lists were replaced. The combo boxes push back the choice they showed before while
+        // the change is raised, so Write ignores them until it is done.
+        _reloading = true;
         Raise(string.Empty);
+        _reloading = false;
     }
 
     private List<Choice> ReadLanguages()
@@ -177,7 +181,7 @@ public sealed class GameOptionsViewModel : ViewModel
     {
         // A missing file or a running game drops the change silently; the getters then still
         // report the stored value.
-        if (file is null || _state.GameRunning) return;
+        if (file is null || _state.GameRunning || _reloading) return;
         change(file);
         try { file.Save(); }
         catch (IOException error) { _state.ShowError(error); }
