@@ -51,6 +51,8 @@ public sealed class MainWindowTests : IDisposable
         Dispatcher.UIThread.RunJobs();
         Assert.Equal("1680x1050", options.Resolution!.Value);
         Assert.Equal(1050, GameSettingsFile.Open(presentation).Int("Height", 0));
+        options.TextSize = 141;
+        Assert.Contains("140%", Texts(window));
         var playBar = Texts(window.GetVisualDescendants().OfType<PlayBarView>().Single());
         Assert.Contains(state.PlayBlocker(), playBar);
         Assert.Contains("Bought the game on itch.io?", playBar);

@@ -93,13 +93,13 @@ public sealed class GameOptionsViewModel : ViewModel
     public double InterfaceScale
     {
         get => _presentation?.Int("InterfaceScale", 100) ?? 100;
-        set => Write(_presentation, file => file.Set("InterfaceScale", Step(value, 75, 150, 5)));
+        set { Write(_presentation, file => file.Set("InterfaceScale", Step(value, 75, 150, 5))); Raise(); }
     }
 
     public double TextSize
     {
         get => _presentation?.Int("TextSize", 100) ?? 100;
-        set => Write(_presentation, file => file.Set("TextSize", Step(value, 80, 150, 5)));
+        set { Write(_presentation, file => file.Set("TextSize", Step(value, 80, 150, 5))); Raise(); }
     }
 
     public Choice? Language
@@ -108,10 +108,10 @@ public sealed class GameOptionsViewModel : ViewModel
         set { if (value is not null) Write(_presentation, file => file.Set("Language", value.Value)); }
     }
 
-    public double Master { get => _audio?.Int("Master", 100) ?? 100; set => Write(_audio, file => file.Set("Master", Step(value, 0, 100, 1))); }
-    public double Music { get => _audio?.Int("Music", 60) ?? 60; set => Write(_audio, file => file.Set("Music", Step(value, 0, 100, 1))); }
-    public double Effects { get => _audio?.Int("Effects", 70) ?? 70; set => Write(_audio, file => file.Set("Effects", Step(value, 0, 100, 1))); }
-    public double Voice { get => _audio?.Int("Voice", 80) ?? 80; set => Write(_audio, file => file.Set("Voice", Step(value, 0, 100, 1))); }
+    public double Master { get => _audio?.Int("Master", 100) ?? 100; set { Write(_audio, file => file.Set("Master", Step(value, 0, 100, 1))); Raise(); } }
+    public double Music { get => _audio?.Int("Music", 60) ?? 60; set { Write(_audio, file => file.Set("Music", Step(value, 0, 100, 1))); Raise(); } }
+    public double Effects { get => _audio?.Int("Effects", 70) ?? 70; set { Write(_audio, file => file.Set("Effects", Step(value, 0, 100, 1))); Raise(); } }
+    public double Voice { get => _audio?.Int("Voice", 80) ?? 80; set { Write(_audio, file => file.Set("Voice", Step(value, 0, 100, 1))); Raise(); } }
 
     private void Reload()
     {
