@@ -422,7 +422,8 @@ public partial class FeedbackView : UserControl
     }
 
     /// <summary>
-    /// async void is needed for the Click handler; the form itself reports a picture it refuses.
+    /// async void is needed for the Click handler; the form itself reports a picture it refuses,
+    /// and a path the picker refuses is shown in the status.
     /// </summary>
     private async void OnAddPictures(object? sender, RoutedEventArgs e)
     {
@@ -440,24 +441,31 @@ public partial class FeedbackView : UserControl
             return;
         }
 
-        // The picker allows several files and does not cap how many; the form takes three at
-        // most and says so.
-        IReadOnlyList<IStorageFile> files = await storage.OpenFilePickerAsync(
-            new FilePickerOpenOptions
-            {
-                Title = "Choose up to three pictures",
-                AllowMultiple = true,
-                FileTypeFilter =
-                new[]
+        try
+        {
+            // The picker allows several files and does not cap how many; the form takes three at
+            // most and says so.
+            IReadOnlyList<IStorageFile> files = await storage.OpenFilePickerAsync(
+                new FilePickerOpenOptions
                 {
-                    new FilePickerFileType("Pictures")
+                    Title = "Choose up to three pictures",
+                    AllowMultiple = true,
+                    FileTypeFilter =
+                    new[]
                     {
-                        Patterns = new[] { "*.png", "*.jpg", "*.jpeg", "*.webp" }
+                        new FilePickerFileType("Pictures")
+                        {
+                            Patterns = new[] { "*.png", "*.jpg", "*.jpeg", "*.webp" }
+                        }
                     }
-                }
-            });
+                });
 
-        // A picked file with no file system path cannot be read, so it is left out.
-        model.Report.AddPictures(files.Select(file => file.TryGetLocalPath()).OfType<string>());
+            // A picked file with no file system path cannot be read, so it is left out.
+            model.Report.AddPictures(files.Select(file => file.TryGetLocalPath()).OfType<string>());
+        }
+        catch (ArgumentException ex)
+        {
+            (top.DataContext as MainViewModel)?.State.ShowError(ex);
+        }
     }
 }

@@ -55,8 +55,9 @@ public partial class SettingsView : UserControl
     }
 
     /// <summary>
-    /// async void is needed for the Click handler, so only the failures of a move (the game
-    /// running or installing, a folder around the current one, a disk error) are caught and shown.
+    /// async void is needed for the Click handler, so only the failures of a pick (a path the
+    /// picker refuses) or a move (the game running or installing, a folder around the current one,
+    /// a disk error) are caught and shown.
     /// </summary>
     private async void OnChangeInstallFolder(object? sender, RoutedEventArgs e)
     {
@@ -64,20 +65,20 @@ public partial class SettingsView : UserControl
         // to show, so the click does nothing.
         if (DataContext is not MainViewModel model || TopLevel.GetTopLevel(this) is not { } top) return;
 
-        var folders = await top.StorageProvider.OpenFolderPickerAsync(new FolderPickerOpenOptions
-        {
-            Title = "Select the folder for the game versions and downloads",
-            AllowMultiple = false,
-        });
-        // A cancelled picker returns no items, and a pick with no local path cannot be moved to,
-        // so both end quietly.
-        if (folders.Count == 0 || folders[0].TryGetLocalPath() is not { } folder) return;
-
         try
         {
+            var folders = await top.StorageProvider.OpenFolderPickerAsync(new FolderPickerOpenOptions
+            {
+                Title = "Select the folder for the game versions and downloads",
+                AllowMultiple = false,
+            });
+            // A cancelled picker returns no items, and a pick with no local path cannot be moved
+            // to, so both end quietly.
+            if (folders.Count == 0 || folders[0].TryGetLocalPath() is not { } folder) return;
+
             await model.LauncherOptions.ChangeInstallFolderAsync(folder);
         }
-        catch (Exception ex) when (ex is InvalidOperationException or IOException or UnauthorizedAccessException)
+        catch (Exception ex) when (ex is ArgumentException or InvalidOperationException or IOException or UnauthorizedAccessException)
         {
             model.State.ShowError(ex);
         }
