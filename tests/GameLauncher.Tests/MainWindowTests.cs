@@ -41,15 +41,16 @@ public sealed class MainWindowTests : IDisposable
         Assert.Contains(state.Paths.InstallRoot, settings);
         Assert.Contains("Saves and game settings", settings);
         Assert.Contains("Windowed full-size", settings);
-        // A size picked in the view is saved; one the game writes afterwards outlives a reload.
+        // A size picked in the view is saved; one the game writes afterwards outlives a reload and shows.
         var options = model.GameOptions;
-        window.GetVisualDescendants().OfType<ComboBox>().Single(box => box.ItemsSource == options.Resolutions)
-            .SelectedItem = options.Resolutions.Single(size => size.Value == "2560x1440");
+        var sizes = window.GetVisualDescendants().OfType<ComboBox>().Single(box => box.ItemsSource == options.Resolutions);
+        sizes.SelectedItem = options.Resolutions.Single(size => size.Value == "2560x1440");
         var presentation = Path.Combine(state.Paths.Saves, "presentation-settings.json");
         File.WriteAllText(presentation, """{"Width": 1680, "Height": 1050}""");
         state.ChangeSettings(same => same);
         Dispatcher.UIThread.RunJobs();
         Assert.Equal("1680x1050", options.Resolution!.Value);
+        Assert.Equal(options.Resolution, sizes.SelectedItem);
         Assert.Equal(1050, GameSettingsFile.Open(presentation).Int("Height", 0));
         options.TextSize = 141;
         Assert.Contains("140%", Texts(window));

@@ -115,6 +115,13 @@ public sealed class GameOptionsViewModel : ViewModel
 
     private void Reload()
     {
+        // The controls push back what they show while a reload is raised, so Write ignores them
+        // until it is done. The two choices are cleared first, so their combo boxes keep no equal
+        // item of the old list in place of the stored one.
+        _reloading = true;
+        _presentation = null;
+        Raise(nameof(Resolution));
+        Raise(nameof(Language));
         try
         {
             _presentation = GameSettingsFile.Open(Path.Combine(_state.Paths.Saves,
@@ -138,9 +145,7 @@ public sealed class GameOptionsViewModel : ViewModel
 
         Languages = ReadLanguages();
         // An empty name tells the view every property may have changed, since both files and both
-        // lists were replaced. The combo boxes push back the choice they showed before while
-        // the change is raised, so Write ignores them until it is done.
-        _reloading = true;
+        // lists were replaced.
         Raise(string.Empty);
         _reloading = false;
     }
