@@ -12,6 +12,7 @@ public sealed class GameOptionsViewModel : ViewModel
     private readonly LauncherState _state;
     private GameSettingsFile? _presentation;
     private GameSettingsFile? _audio;
+    private bool _reloading;
 
     public GameOptionsViewModel(LauncherState state)
     {
@@ -92,13 +93,13 @@ public sealed class GameOptionsViewModel : ViewModel
     public double InterfaceScale
     {
         get => _presentation?.Int("InterfaceScale", 100) ?? 100;
-        set => Write(_presentation, file => file.Set("InterfaceScale", Step(value, 75, 150, 5)));
+        set { Write(_presentation, file => file.Set("InterfaceScale", Step(value, 75, 150, 5))); Raise(); }
     }
 
     public double TextSize
     {
         get => _presentation?.Int("TextSize", 100) ?? 100;
-        set => Write(_presentation, file => file.Set("TextSize", Step(value, 80, 150, 5)));
+        set { Write(_presentation, file => file.Set("TextSize", Step(value, 80, 150, 5))); Raise(); }
     }
 
     public Choice? Language
@@ -107,13 +108,20 @@ public sealed class GameOptionsViewModel : ViewModel
         set { if (value is not null) Write(_presentation, file => file.Set("Language", value.Value)); }
     }
 
-    public double Master { get => _audio?.Int("Master", 100) ?? 100; set => Write(_audio, file => file.Set("Master", Step(value, 0, 100, 1))); }
-    public double Music { get => _audio?.Int("Music", 60) ?? 60; set => Write(_audio, file => file.Set("Music", Step(value, 0, 100, 1))); }
-    public double Effects { get => _audio?.Int("Effects", 70) ?? 70; set => Write(_audio, file => file.Set("Effects", Step(value, 0, 100, 1))); }
-    public double Voice { get => _audio?.Int("Voice", 80) ?? 80; set => Write(_audio, file => file.Set("Voice", Step(value, 0, 100, 1))); }
+    public double Master { get => _audio?.Int("Master", 100) ?? 100; set { Write(_audio, file => file.Set("Master", Step(value, 0, 100, 1))); Raise(); } }
+    public double Music { get => _audio?.Int("Music", 60) ?? 60; set { Write(_audio, file => file.Set("Music", Step(value, 0, 100, 1))); Raise(); } }
+    public double Effects { get => _audio?.Int("Effects", 70) ?? 70; set { Write(_audio, file => file.Set("Effects", Step(value, 0, 100, 1))); Raise(); } }
+    public double Voice { get => _audio?.Int("Voice", 80) ?? 80; set { Write(_audio, file => file.Set("Voice", Step(value, 0, 100, 1))); Raise(); } }
 
     private void Reload()
     {
+        // The controls push back what they show while a reload is raised, so Write ignores them
+        // until it is done. The two choices are cleared first, so their combo boxes keep no equal
+        // item of the old list in place of the stored one.
+        _reloading = true;
+        _presentation = null;
+        Raise(nameof(Resolution));
+        Raise(nameof(Language));
         try
         {
             _presentation = GameSettingsFile.Open(Path.Combine(_state.Paths.Saves,
@@ -139,6 +147,7 @@ public sealed class GameOptionsViewModel : ViewModel
         // An empty name tells the view every property may have changed, since both files and both
         // lists were replaced.
         Raise(string.Empty);
+        _reloading = false;
     }
 
     private List<Choice> ReadLanguages()
@@ -177,7 +186,7 @@ public sealed class GameOptionsViewModel : ViewModel
     {
         // A missing file or a running game drops the change silently; the getters then still
         // report the stored value.
-        if (file is null || _state.GameRunning) return;
+        if (file is null || _state.GameRunning || _reloading) return;
         change(file);
         try { file.Save(); }
         catch (IOException error) { _state.ShowError(error); }
