@@ -50,8 +50,8 @@ public static partial class CampaignClearancePlacement
         bool verticalOnly = false)
     {
         Validate(radius, gap, directions, all.Length, intervals.Length);
-        // The same proven distance as in Candidates: beyond it the near set cannot be trusted.
-        float required = float.IsPositiveInfinity(reach) ? reach : reach - (radius + gap + largestRadius) - (0.001f * reach + 1f);
+        // Beyond the proven distance the near set cannot be trusted.
+        float required = Proven(reach, radius, gap, largestRadius);
         if (!(required > 0f)) near = all;
         if (IsClear(preferred, radius, gap, all)) return preferred;
         Vector3 found = preferred;
@@ -127,6 +127,10 @@ public static partial class CampaignClearancePlacement
             if (obstacle.Overlaps(point, radius, gap)) return false;
         return true;
     }
+
+    /// <summary>The clear distance proven inside the near set, less the search's margin; infinite when near holds everything.</summary>
+    private static float Proven(float reach, float radius, float gap, float largestRadius) =>
+        float.IsPositiveInfinity(reach) ? reach : reach - (radius + gap + largestRadius) - (0.001f * reach + 1f);
 
     /// <summary>
     /// In vertical mode up, then down; otherwise direction i of <paramref name="directions"/> spread

@@ -161,14 +161,13 @@ public static partial class CampaignClearancePlacement
         Validate(radius, gap, directions, all.Length, intervals.Length);
         // The margin is the same as in the grid search. An infinite reach means near already holds
         // everything.
-        float required = float.IsPositiveInfinity(reach) ? reach : reach - (radius + gap + largestRadius) - (0.001f * reach + 1f);
+        float required = Proven(reach, radius, gap, largestRadius);
         // With no proven clear distance, the near set cannot be trusted, so all spheres are used.
         if (!(required > 0f)) near = all;
         var positions = new List<Vector3>(directions * 2 + 1) { Find(preferred, radius, gap, directions, near, reach, largestRadius, all, intervals, verticalOnly) };
         for (int i = 0; i < (verticalOnly ? 2 : directions); i++)
         {
-            Vector3 direction = verticalOnly ? (i == 0 ? Vector3.UnitY : -Vector3.UnitY) :
-                new((float)Engine.Math.DetMath.Cos(i * MathF.Tau / directions), 0, (float)Engine.Math.DetMath.Sin(i * MathF.Tau / directions));
+            Vector3 direction = Direction(i, directions, verticalOnly);
             ReadOnlySpan<CampaignClearanceSphere> obstacles = near;
             int occupied = Occupied(preferred, direction, radius, gap, obstacles, intervals);
             // A free spot at or beyond the proven distance may lie where unseen spheres sit, so
