@@ -14,7 +14,7 @@ namespace Game.Content
     [JsonSerializable(typeof(ModManifest))]
     [JsonSerializable(typeof(TextDocument))]
     [JsonSerializable(typeof(TextLanguageManifest))]
-    [JsonSerializable(typeof(Game.Configuration.BattleControlKeysDefinition))]
+    [JsonSerializable(typeof(BattleControlKeysDefinition))]
     [JsonSerializable(typeof(ColorGradeFile))]
     internal sealed partial class ContentJsonContext : JsonSerializerContext, IJsonTypeInfoResolver
     {
