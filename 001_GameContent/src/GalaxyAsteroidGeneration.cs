@@ -29,6 +29,7 @@ internal static class GalaxyAsteroidGeneration
             obstacles.Add(new CampaignClearanceSphere(arrivals[i], fleetRadius));
         }
 
+        int sharedObstacles = obstacles.Count;
         float starbaseRadius = 0f;
         if (campaign.Starbase is StarbaseDefinition starbase) {
             // A campaign override can intentionally make the current fixed
@@ -86,6 +87,7 @@ internal static class GalaxyAsteroidGeneration
             if (entry.Definition.CampaignId != campaign.Id) {
                 continue;
             }
+            obstacles.RemoveRange(sharedObstacles, obstacles.Count - sharedObstacles);
             var rocks = new List<AsteroidInstanceDefinition>();
             var dust = new List<AsteroidDustDefinition>();
             foreach (CampaignSystemDefinition system in campaign.Systems) {
