@@ -65,9 +65,9 @@ internal static class ShipConnectionPlacement
             longitudinalClearance += candidate.HalfSize.Z * 2f;
         if (!ShipModulePoseRules.Accepts(kit, placed[0], candidate)
             || candidate.Scale > placed[0].Scale * 2.5f
-            || MathF.Abs(candidate.Position.Z) + candidate.HalfSize.Z > longitudinalClearance
-            || MathF.Abs(candidate.Position.X) + candidate.HalfSize.X > hull * maximum.X
-            || MathF.Abs(candidate.Position.Y) + candidate.HalfSize.Y > hull * maximum.Y)
+            || MathF.Max(-candidate.Minimum.Z, candidate.Maximum.Z) > longitudinalClearance
+            || MathF.Max(-candidate.Minimum.X, candidate.Maximum.X) > hull * maximum.X
+            || MathF.Max(-candidate.Minimum.Y, candidate.Maximum.Y) > hull * maximum.Y)
             return true;
         for (int index = 0; index < placed.Count; index++)
         {

@@ -47,12 +47,15 @@ internal record struct ShipDesignPlacement(
     };
 
     /// <summary>
-    /// These bounds are axis-aligned around the position, so they may be larger than the rotated
+    /// These bounds are axis-aligned around the centre of the placed bounds, so they may be larger than the rotated
     /// module itself.
     /// </summary>
-    internal Vector3 Minimum => Position - HalfSize;
+    internal Vector3 Minimum => Center - HalfSize;
 
-    internal Vector3 Maximum => Position + HalfSize;
+    internal Vector3 Maximum => Center + HalfSize;
+
+    private Vector3 Center =>
+        TransformPoint((Vector(Module.Bounds[0].Minimum) + Vector(Module.Bounds[0].Maximum)) / 2);
 
     private static Vector3 Vector(PositionDefinition value) => new(value.X, value.Y, value.Z);
 }

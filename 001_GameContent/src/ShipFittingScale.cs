@@ -92,7 +92,7 @@ internal static class ShipFittingScale
 				float axis = front ? distance : -distance;
 				bool cap = sizes.NextSingle() < style.TilePresence;
 				// A copy must stay inside the parent's Z bounds.
-				if (axial.Position.Z + axis + axial.HalfSize.Z > parent.Maximum.Z || axial.Position.Z + axis - axial.HalfSize.Z < parent.Minimum.Z) continue;
+				if (axial.Maximum.Z + axis > parent.Maximum.Z || axial.Minimum.Z + axis < parent.Minimum.Z) continue;
 				if (cap && Copy(kit, placed, members, new Vector3(0, 0, axis))) { done++; missing -= members.Count; }
 			}
 		}

@@ -39,7 +39,7 @@ internal static class ShipHullEnvelope
     {
         float minimum=float.PositiveInfinity; float maximum=float.NegativeInfinity; float hullMinimum=float.PositiveInfinity; float hullMaximum=float.NegativeInfinity;
         // The extra pass at index Count folds in the candidate when one is given.
-        for (int index=0;index<=placed.Count;index++) { if (index==placed.Count && candidate == null) break; ShipDesignPlacement item = index==placed.Count?candidate!.Value:placed[index]; float half=item.HalfSize.Z; float start=item.Position.Z-half; float end=item.Position.Z+half; minimum=MathF.Min(minimum,start); maximum=MathF.Max(maximum,end); if (IsPrimaryHull(kit,item.Module.Id)) { hullMinimum=MathF.Min(hullMinimum,start); hullMaximum=MathF.Max(hullMaximum,end); } }
+        for (int index=0;index<=placed.Count;index++) { if (index==placed.Count && candidate == null) break; ShipDesignPlacement item = index==placed.Count?candidate!.Value:placed[index]; float start=item.Minimum.Z; float end=item.Maximum.Z; minimum=MathF.Min(minimum,start); maximum=MathF.Max(maximum,end); if (IsPrimaryHull(kit,item.Module.Id)) { hullMinimum=MathF.Min(hullMinimum,start); hullMaximum=MathF.Max(hullMaximum,end); } }
         // Length spanned by primary hull parts over the whole ship's Z length; with no hull part
         // it is negative infinity.
         return (hullMaximum-hullMinimum)/(maximum-minimum);
