@@ -51,7 +51,7 @@ internal static class ShipFittingScale
 			Vector3 contact = ShipFittingSeat.Contact(seated, placed[seated.Parent]);
 			foreach (int member in family)
 				placed[member] = ShipFittingSeat.Shrink(placed[member], contact, ratio);
-			shrunk.Add(placed[index]);
+			if (!fixedShape && extent <= threshold) shrunk.Add(placed[index]);
 		}
 		return shrunk;
 	}
