@@ -51,7 +51,7 @@ internal static class ShipFittingScale
 			Vector3 contact = ShipFittingSeat.Contact(seated, placed[seated.Parent]);
 			foreach (int member in family)
 				placed[member] = ShipFittingSeat.Shrink(placed[member], contact, ratio);
-			shrunk.Add(placed[index]);
+			if (!fixedShape && extent <= threshold) shrunk.Add(placed[index]);
 		}
 		return shrunk;
 	}
@@ -92,7 +92,7 @@ internal static class ShipFittingScale
 				float axis = front ? distance : -distance;
 				bool cap = sizes.NextSingle() < style.TilePresence;
 				// A copy must stay inside the parent's Z bounds.
-				if (axial.Position.Z + axis + axial.HalfSize.Z > parent.Maximum.Z || axial.Position.Z + axis - axial.HalfSize.Z < parent.Minimum.Z) continue;
+				if (axial.Maximum.Z + axis > parent.Maximum.Z || axial.Minimum.Z + axis < parent.Minimum.Z) continue;
 				if (cap && Copy(kit, placed, members, new Vector3(0, 0, axis))) { done++; missing -= members.Count; }
 			}
 		}
