@@ -14,9 +14,9 @@ out="$root/stubs/out"
 rm -rf "$out/game"
 dotnet publish "$root/stubs/Game.App" -c Release --use-current-runtime --self-contained false -o "$out/game"
 dotnet build "$root/stubs/StandInServer" -c Release -o "$out/server"
-dotnet build "$root/002_GameLauncher" -c Release -o "$out/launcher"
+dotnet build "$root/GameLauncher" -c Release -o "$out/launcher"
 
-dotnet "$out/server/StandInServer.dll" --gameFolder "$out/game" --dataFolder "$root/001_GameContent/data" \
+dotnet "$out/server/StandInServer.dll" --gameFolder "$out/game" --dataFolder "$root/Game.Content/data" \
     --urls "http://127.0.0.1:0" > "$out/server.log" 2>&1 &
 server=$!
 trap 'kill "$server" 2> /dev/null || true; wait "$server" 2> /dev/null || true' EXIT
