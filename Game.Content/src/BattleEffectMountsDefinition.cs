@@ -3,75 +3,75 @@ namespace Game.Content;
 /// <summary>Visible mounts and muzzle bays layered on battle models.</summary>
 public sealed record BattleEffectMountsDefinition
 {
-    private readonly string[] TURRET;
-    private readonly string[] GUARD;
-    private readonly string[] BROADSIDE;
-    private readonly string[] FORE;
-    private readonly string[] LAUNCHER;
+    private readonly string[] _turretModuleIds;
+    private readonly string[] _guardModuleIds;
+    private readonly string[] _broadsideModuleIds;
+    private readonly string[] _foreModuleIds;
+    private readonly string[] _launcherModuleIds;
     /// <summary>
     /// Starts empty rather than null, so a definition that omits shields still hands Validate an
     /// array.
     /// </summary>
-    private string[] SHIELD = Array.Empty<string>();
-    private readonly FloatRangeDefinition TURRETSCALE;
-    private readonly FloatRangeDefinition GUARDSCALE;
-    private readonly FloatRangeDefinition BROADSIDESCALE;
-    private readonly FloatRangeDefinition FORESCALE;
-    private readonly FloatRangeDefinition SHIELDSCALE;
-    private readonly FloatRangeDefinition KITSCALE;
-    private readonly FloatRangeDefinition TURNS;
-    private readonly float TRAVERSE;
-    private readonly float INSET;
+    private string[] _shieldModuleIds = Array.Empty<string>();
+    private readonly FloatRangeDefinition _turretScale;
+    private readonly FloatRangeDefinition _guardScale;
+    private readonly FloatRangeDefinition _broadsideScale;
+    private readonly FloatRangeDefinition _foreScale;
+    private readonly FloatRangeDefinition _shieldScale;
+    private readonly FloatRangeDefinition _kitScale;
+    private readonly FloatRangeDefinition _turnDegreesPerSecond;
+    private readonly float _traverseDegrees;
+    private readonly float _inset;
     /// <summary>
     /// These defaults apply when the data omits the value, and each sits inside its checked range:
     /// shield inset 0.6 within 0 to 0.95, and angles 80, 15 and 25 within 0 to 90.
     /// </summary>
-    private float SHIELDINSET = 0.6f;
-    private float TURRETELEVATION = 80f;
-    private float TURRETDEPRESSION = 15f;
-    private float FIXEDELEVATION = 25f;
-    private readonly float MINIMUM;
-    private readonly float WRECKBRIGHTNESS;
-    private readonly float WRECKTILT;
-    private readonly float FLICKERHERTZ;
-    private readonly float STOPPEDBRIGHTNESS;
-    private readonly string BAYTEXTURE;
-    private readonly ColorDefinition BAYCOLOR;
-    private readonly float BAYSIZE;
-    private readonly float BAYOPACITY;
-    public required string[] TurretModuleIds { get => TURRET; init => TURRET = value; }
-    public required string[] GuardModuleIds { get => GUARD; init => GUARD = value; }
-    public required string[] BroadsideModuleIds { get => BROADSIDE; init => BROADSIDE = value; }
-    public required string[] ForeModuleIds { get => FORE; init => FORE = value; }
-    public required string[] LauncherModuleIds { get => LAUNCHER; init => LAUNCHER = value; }
+    private float _shieldInset = 0.6f;
+    private float _turretElevationDegrees = 80f;
+    private float _turretDepressionDegrees = 15f;
+    private float _fixedElevationDegrees = 25f;
+    private readonly float _minimumPixels;
+    private readonly float _wreckBrightness;
+    private readonly float _wreckTiltDegrees;
+    private readonly float _stoppedFlickerHertz;
+    private readonly float _stoppedBrightness;
+    private readonly string _bayTextureId;
+    private readonly ColorDefinition _bayColor;
+    private readonly float _baySize;
+    private readonly float _bayOpacity;
+    public required string[] TurretModuleIds { get => _turretModuleIds; init => _turretModuleIds = value; }
+    public required string[] GuardModuleIds { get => _guardModuleIds; init => _guardModuleIds = value; }
+    public required string[] BroadsideModuleIds { get => _broadsideModuleIds; init => _broadsideModuleIds = value; }
+    public required string[] ForeModuleIds { get => _foreModuleIds; init => _foreModuleIds = value; }
+    public required string[] LauncherModuleIds { get => _launcherModuleIds; init => _launcherModuleIds = value; }
     /// <summary>
     /// Unlike the required lists, this and the four angle and inset properties below have public
     /// setters. They can change after loading, so a value is only checked if Validate runs again
     /// afterwards.
     /// </summary>
-    public string[] ShieldModuleIds { get => SHIELD; set => SHIELD = value; }
-    public required FloatRangeDefinition TurretScale { get => TURRETSCALE; init => TURRETSCALE = value; }
-    public required FloatRangeDefinition GuardScale { get => GUARDSCALE; init => GUARDSCALE = value; }
-    public required FloatRangeDefinition BroadsideScale { get => BROADSIDESCALE; init => BROADSIDESCALE = value; }
-    public required FloatRangeDefinition ForeScale { get => FORESCALE; init => FORESCALE = value; }
-    public required FloatRangeDefinition ShieldScale { get => SHIELDSCALE; init => SHIELDSCALE = value; }
-    public required FloatRangeDefinition KitScale { get => KITSCALE; init => KITSCALE = value; }
-    public required FloatRangeDefinition TurnDegreesPerSecond { get => TURNS; init => TURNS = value; }
-    public required float TraverseDegrees { get => TRAVERSE; init => TRAVERSE = value; }
-    public required float Inset { get => INSET; init => INSET = value; }
-    public float ShieldInset { get => SHIELDINSET; set => SHIELDINSET = value; }
-    public float TurretElevationDegrees { get => TURRETELEVATION; set => TURRETELEVATION = value; }
-    public float TurretDepressionDegrees { get => TURRETDEPRESSION; set => TURRETDEPRESSION = value; }
-    public float FixedElevationDegrees { get => FIXEDELEVATION; set => FIXEDELEVATION = value; }
-    public required float MinimumPixels { get => MINIMUM; init => MINIMUM = value; }
-    public required float WreckBrightness { get => WRECKBRIGHTNESS; init => WRECKBRIGHTNESS = value; }
-    public required float WreckTiltDegrees { get => WRECKTILT; init => WRECKTILT = value; }
-    public required float StoppedFlickerHertz { get => FLICKERHERTZ; init => FLICKERHERTZ = value; }
-    public required float StoppedBrightness { get => STOPPEDBRIGHTNESS; init => STOPPEDBRIGHTNESS = value; }
-    public required string BayTextureId { get => BAYTEXTURE; init => BAYTEXTURE = value; }
-    public required ColorDefinition BayColor { get => BAYCOLOR; init => BAYCOLOR = value; }
-    public required float BaySize { get => BAYSIZE; init => BAYSIZE = value; }
-    public required float BayOpacity { get => BAYOPACITY; init => BAYOPACITY = value; }
+    public string[] ShieldModuleIds { get => _shieldModuleIds; set => _shieldModuleIds = value; }
+    public required FloatRangeDefinition TurretScale { get => _turretScale; init => _turretScale = value; }
+    public required FloatRangeDefinition GuardScale { get => _guardScale; init => _guardScale = value; }
+    public required FloatRangeDefinition BroadsideScale { get => _broadsideScale; init => _broadsideScale = value; }
+    public required FloatRangeDefinition ForeScale { get => _foreScale; init => _foreScale = value; }
+    public required FloatRangeDefinition ShieldScale { get => _shieldScale; init => _shieldScale = value; }
+    public required FloatRangeDefinition KitScale { get => _kitScale; init => _kitScale = value; }
+    public required FloatRangeDefinition TurnDegreesPerSecond { get => _turnDegreesPerSecond; init => _turnDegreesPerSecond = value; }
+    public required float TraverseDegrees { get => _traverseDegrees; init => _traverseDegrees = value; }
+    public required float Inset { get => _inset; init => _inset = value; }
+    public float ShieldInset { get => _shieldInset; set => _shieldInset = value; }
+    public float TurretElevationDegrees { get => _turretElevationDegrees; set => _turretElevationDegrees = value; }
+    public float TurretDepressionDegrees { get => _turretDepressionDegrees; set => _turretDepressionDegrees = value; }
+    public float FixedElevationDegrees { get => _fixedElevationDegrees; set => _fixedElevationDegrees = value; }
+    public required float MinimumPixels { get => _minimumPixels; init => _minimumPixels = value; }
+    public required float WreckBrightness { get => _wreckBrightness; init => _wreckBrightness = value; }
+    public required float WreckTiltDegrees { get => _wreckTiltDegrees; init => _wreckTiltDegrees = value; }
+    public required float StoppedFlickerHertz { get => _stoppedFlickerHertz; init => _stoppedFlickerHertz = value; }
+    public required float StoppedBrightness { get => _stoppedBrightness; init => _stoppedBrightness = value; }
+    public required string BayTextureId { get => _bayTextureId; init => _bayTextureId = value; }
+    public required ColorDefinition BayColor { get => _bayColor; init => _bayColor = value; }
+    public required float BaySize { get => _baySize; init => _baySize = value; }
+    public required float BayOpacity { get => _bayOpacity; init => _bayOpacity = value; }
     /// <summary>
     /// Checks every field against fixed bounds and known content, with source and the dotted key
     /// naming where a bad value came from.

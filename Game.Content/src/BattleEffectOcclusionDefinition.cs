@@ -3,12 +3,12 @@ namespace Game.Content;
 /// <summary>Transmission-ray occlusion settings for battle sound.</summary>
 public sealed record BattleEffectOcclusionDefinition
 {
-    private readonly int RAYS;
-    private readonly float UPDATE;
-    private readonly float SMOOTH;
-    public required int TransmissionRays { get => RAYS; init => RAYS = value; }
-    public required float UpdateSeconds { get => UPDATE; init => UPDATE = value; }
-    public required float SmoothingSeconds { get => SMOOTH; init => SMOOTH = value; }
+    private readonly int _transmissionRays;
+    private readonly float _updateSeconds;
+    private readonly float _smoothingSeconds;
+    public required int TransmissionRays { get => _transmissionRays; init => _transmissionRays = value; }
+    public required float UpdateSeconds { get => _updateSeconds; init => _updateSeconds = value; }
+    public required float SmoothingSeconds { get => _smoothingSeconds; init => _smoothingSeconds = value; }
     /// <summary>
     /// Needs no catalog, since none of these values refers to content.
     /// </summary>
