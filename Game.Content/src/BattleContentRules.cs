@@ -259,17 +259,17 @@ internal static class BattleContentRules {
             throw new InvalidDataException(
                 $"{source}: a ship with hardpoints carries its weapons on them; remove weaponId, and use line or skirmish handling."
             );
-        int weapons = 0;
+        int leastHardpoints = 0;
         int engines = 0;
         foreach (HardpointDefinition hardpoint in ship.Hardpoints) {
             if (hardpoint == null)
                 throw new InvalidDataException($"{source}: remove the null hardpoint.");
             hardpoint.Count.Validate(source, "hardpoints count", 0, MaximumHardpointsPerKind);
             ContentRules.RequirePositive(hardpoint.HullShare, source, "hardpoints hullShare");
-            // Despite its name, this total counts the minimum of every hardpoint kind, not only
-            // weapon mounts. The check after the loop therefore asks only that the design always
-            // rolls at least one hardpoint of any kind.
-            weapons += hardpoint.Count.Minimum;
+            // This total counts the minimum of every hardpoint kind, not only weapon mounts. The
+            // check after the loop therefore asks only that the design always rolls at least one
+            // hardpoint of any kind.
+            leastHardpoints += hardpoint.Count.Minimum;
             if (hardpoint.Kind == HardpointKind.Engine)
                 engines += hardpoint.Count.Minimum;
             // Weapon hardpoints need a weaponId, and every other kind must have none.
@@ -332,7 +332,7 @@ internal static class BattleContentRules {
                     $"{source}: hangar craft must be moving ships without hardpoints."
                 );
         }
-        if (weapons < 1)
+        if (leastHardpoints < 1)
             throw new InvalidDataException(
                 $"{source}: every design needs at least one hardpoint; raise a hardpoint count minimum."
             );
