@@ -109,7 +109,7 @@ public sealed record BattleEffectProjectileDefinition
 	{
 		// Field paths use the look ID when present, otherwise the kind name, e.g.
 		// "projectiles.Missile.width".
-		var value = $"projectiles.{Id ?? Kind.ToString()}";
+		var prefix = $"projectiles.{Id ?? Kind.ToString()}";
 		// Checked before anything else because the kind drives the flak and missile requirements
 		// further down.
 		if (!Enum.IsDefined(Kind))
@@ -118,86 +118,86 @@ public sealed record BattleEffectProjectileDefinition
 		// as a key.
 		if (Id is "")
 			throw new InvalidDataException($"{source}: effects projectiles need a look ID that is not empty, or no ID.");
-		BattleEffectRules.Texture(content, ShotTextureId, source, $"{value}.shotTextureId");
-		BattleEffectRules.Textures(content, ShotTextureIds, 0, 16, source, $"{value}.shotTextureIds");
-		BattleEffectRules.Number(FramesPerSecond, 0f, 60f, source, $"{value}.framesPerSecond");
-		BattleEffectRules.Number(Tint, 0f, 1f, source, $"{value}.tint");
-		BattleEffectRules.OptionalTexture(content, GlowTextureId, source, $"{value}.glowTextureId");
-		BattleEffectRules.OptionalTexture(content, MuzzleTextureId, source, $"{value}.muzzleTextureId");
-		BattleEffectRules.OptionalTexture(content, MuzzleJetTextureId, source, $"{value}.muzzleJetTextureId");
-		BattleEffectRules.Number(MuzzleJetLength, 0f, 100f, source, $"{value}.muzzleJetLength");
-		BattleEffectRules.OptionalTexture(content, TrailTextureId, source, $"{value}.trailTextureId");
-		BattleEffectRules.Textures(content, TrailTextureIds, 0, 16, source, $"{value}.trailTextureIds");
+		BattleEffectRules.Texture(content, ShotTextureId, source, $"{prefix}.shotTextureId");
+		BattleEffectRules.Textures(content, ShotTextureIds, 0, 16, source, $"{prefix}.shotTextureIds");
+		BattleEffectRules.Number(FramesPerSecond, 0f, 60f, source, $"{prefix}.framesPerSecond");
+		BattleEffectRules.Number(Tint, 0f, 1f, source, $"{prefix}.tint");
+		BattleEffectRules.OptionalTexture(content, GlowTextureId, source, $"{prefix}.glowTextureId");
+		BattleEffectRules.OptionalTexture(content, MuzzleTextureId, source, $"{prefix}.muzzleTextureId");
+		BattleEffectRules.OptionalTexture(content, MuzzleJetTextureId, source, $"{prefix}.muzzleJetTextureId");
+		BattleEffectRules.Number(MuzzleJetLength, 0f, 100f, source, $"{prefix}.muzzleJetLength");
+		BattleEffectRules.OptionalTexture(content, TrailTextureId, source, $"{prefix}.trailTextureId");
+		BattleEffectRules.Textures(content, TrailTextureIds, 0, 16, source, $"{prefix}.trailTextureIds");
 		// Extra trail textures only add to a primary trail texture, so they are rejected without
 		// one.
 		if (TrailTextureIds.Length > 0 && TrailTextureId is null)
-			throw new InvalidDataException($"{source}: effects '{value}.trailTextureIds' needs a trailTextureId first.");
+			throw new InvalidDataException($"{source}: effects '{prefix}.trailTextureIds' needs a trailTextureId first.");
 		if (ImpactSheetId is not null)
-			BattleEffectRules.Sheets([ImpactSheetId], sheets, 1, source, $"{value}.impactSheetId");
-		BattleEffectRules.Sheets(ImpactSheetIds, sheets, 0, source, $"{value}.impactSheetIds");
-		BattleEffectRules.Textures(content, ImpactTextureIds, 0, 6, source, $"{value}.impactTextureIds");
-		BattleEffectRules.Number(ImpactSeconds, .050f, 5f, source, $"{value}.impactSeconds");
+			BattleEffectRules.Sheets([ImpactSheetId], sheets, 1, source, $"{prefix}.impactSheetId");
+		BattleEffectRules.Sheets(ImpactSheetIds, sheets, 0, source, $"{prefix}.impactSheetIds");
+		BattleEffectRules.Textures(content, ImpactTextureIds, 0, 6, source, $"{prefix}.impactTextureIds");
+		BattleEffectRules.Number(ImpactSeconds, .050f, 5f, source, $"{prefix}.impactSeconds");
 		// Spark settings are only checked when sparks are drawn, so their defaults may sit outside
 		// range on looks without sparks.
 		if (SparkTextureId is not null)
 		{
-			BattleEffectRules.Texture(content, SparkTextureId, source, $"{value}.sparkTextureId");
-			BattleEffectRules.Range(Sparks, 0, 32, source, $"{value}.sparks");
-			BattleEffectRules.Number(SparkSeconds, .050f, 5f, source, $"{value}.sparkSeconds");
-			BattleEffectRules.Number(SparkLength, .100f, 100f, source, $"{value}.sparkLength");
-			BattleEffectRules.Number(SparkSpeed, 0f, 2000f, source, $"{value}.sparkSpeed");
+			BattleEffectRules.Texture(content, SparkTextureId, source, $"{prefix}.sparkTextureId");
+			BattleEffectRules.Range(Sparks, 0, 32, source, $"{prefix}.sparks");
+			BattleEffectRules.Number(SparkSeconds, .050f, 5f, source, $"{prefix}.sparkSeconds");
+			BattleEffectRules.Number(SparkLength, .100f, 100f, source, $"{prefix}.sparkLength");
+			BattleEffectRules.Number(SparkSpeed, 0f, 2000f, source, $"{prefix}.sparkSpeed");
 		}
-		BattleEffectRules.OptionalTexture(content, SmokeTextureId, source, $"{value}.smokeTextureId");
+		BattleEffectRules.OptionalTexture(content, SmokeTextureId, source, $"{prefix}.smokeTextureId");
 		// Smoke timing and size are checked even without a smoke texture, unlike sparks.
-		BattleEffectRules.Number(SmokeSeconds, .100f, 10f, source, $"{value}.smokeSeconds");
-		BattleEffectRules.Number(SmokeSize, 0f, 20f, source, $"{value}.smokeSize");
+		BattleEffectRules.Number(SmokeSeconds, .100f, 10f, source, $"{prefix}.smokeSeconds");
+		BattleEffectRules.Number(SmokeSize, 0f, 20f, source, $"{prefix}.smokeSize");
 		// Models and flame belong to the missile look only, so any other kind that sets them is
 		// rejected.
 		if (ModelIds.Length > 0 && Kind != ProjectileKind.Missile)
-			throw new InvalidDataException($"{source}: effects '{value}.modelIds' is only for a missile look.");
+			throw new InvalidDataException($"{source}: effects '{prefix}.modelIds' is only for a missile look.");
 		if (ModelIds.Length > 8)
-			throw new InvalidDataException($"{source}: effects '{value}.modelIds' needs 0 to 8 model IDs.");
+			throw new InvalidDataException($"{source}: effects '{prefix}.modelIds' needs 0 to 8 model IDs.");
 		foreach (var id in ModelIds)
-			content.Models.Find(id, $"{source} effects {value}.modelIds");
-		BattleEffectRules.Number(ModelSize, .100f, 100f, source, $"{value}.modelSize");
+			content.Models.Find(id, $"{source} effects {prefix}.modelIds");
+		BattleEffectRules.Number(ModelSize, .100f, 100f, source, $"{prefix}.modelSize");
 		if (FlameTextureId is not null && Kind != ProjectileKind.Missile)
-			throw new InvalidDataException($"{source}: effects '{value}.flameTextureId' is only for a missile look.");
-		BattleEffectRules.OptionalTexture(content, FlameTextureId, source, $"{value}.flameTextureId");
-		BattleEffectRules.Number(FlameLength, 0f, 100f, source, $"{value}.flameLength");
-		BattleEffectRules.Number(FlameWidth, 0f, 50f, source, $"{value}.flameWidth");
-		BattleEffectRules.Whole(FlamePuffs, 1, 32, source, $"{value}.flamePuffs");
-		BattleEffectRules.Number(FlameFlow, 0f, 20f, source, $"{value}.flameFlow");
+			throw new InvalidDataException($"{source}: effects '{prefix}.flameTextureId' is only for a missile look.");
+		BattleEffectRules.OptionalTexture(content, FlameTextureId, source, $"{prefix}.flameTextureId");
+		BattleEffectRules.Number(FlameLength, 0f, 100f, source, $"{prefix}.flameLength");
+		BattleEffectRules.Number(FlameWidth, 0f, 50f, source, $"{prefix}.flameWidth");
+		BattleEffectRules.Whole(FlamePuffs, 1, 32, source, $"{prefix}.flamePuffs");
+		BattleEffectRules.Number(FlameFlow, 0f, 20f, source, $"{prefix}.flameFlow");
 		// Flame color channels are limited to 16, which allows values above 1 for extra
 		// brightness.
-		BattleEffectRules.Color(FlameColor, 16f, source, $"{value}.flameColor");
-		BattleEffectRules.Number(Width, .050f, 20f, source, $"{value}.width");
-		BattleEffectRules.Number(GlowWidth, 0f, 20f, source, $"{value}.glowWidth");
-		BattleEffectRules.Number(LengthSeconds, 0f, 2f, source, $"{value}.lengthSeconds");
-		BattleEffectRules.Number(MinimumPixels, 0f, 16f, source, $"{value}.minimumPixels");
-		BattleEffectRules.Number(FarBrightness, 0f, 1f, source, $"{value}.farBrightness");
-		BattleEffectRules.Number(Brightness, 0f, 16f, source, $"{value}.brightness");
-		BattleEffectRules.Number(MuzzleSize, 0f, 400f, source, $"{value}.muzzleSize");
-		BattleEffectRules.Number(MuzzleSeconds, 0f, 2f, source, $"{value}.muzzleSeconds");
-		BattleEffectRules.Number(ImpactSize, 0f, 800f, source, $"{value}.impactSize");
-		BattleEffectRules.Number(TrailSeconds, 0f, 30f, source, $"{value}.trailSeconds");
-		BattleEffectRules.Number(TrailWidth, 0f, 50f, source, $"{value}.trailWidth");
-		BattleEffectRules.Number(Flicker, 0f, 1f, source, $"{value}.flicker");
-		BattleEffectRules.Number(Curve, 0f, 1f, source, $"{value}.curve");
-		BattleEffectRules.Number(ImpactBurstScale, 0f, 10f, source, $"{value}.impactBurstScale");
+		BattleEffectRules.Color(FlameColor, 16f, source, $"{prefix}.flameColor");
+		BattleEffectRules.Number(Width, .050f, 20f, source, $"{prefix}.width");
+		BattleEffectRules.Number(GlowWidth, 0f, 20f, source, $"{prefix}.glowWidth");
+		BattleEffectRules.Number(LengthSeconds, 0f, 2f, source, $"{prefix}.lengthSeconds");
+		BattleEffectRules.Number(MinimumPixels, 0f, 16f, source, $"{prefix}.minimumPixels");
+		BattleEffectRules.Number(FarBrightness, 0f, 1f, source, $"{prefix}.farBrightness");
+		BattleEffectRules.Number(Brightness, 0f, 16f, source, $"{prefix}.brightness");
+		BattleEffectRules.Number(MuzzleSize, 0f, 400f, source, $"{prefix}.muzzleSize");
+		BattleEffectRules.Number(MuzzleSeconds, 0f, 2f, source, $"{prefix}.muzzleSeconds");
+		BattleEffectRules.Number(ImpactSize, 0f, 800f, source, $"{prefix}.impactSize");
+		BattleEffectRules.Number(TrailSeconds, 0f, 30f, source, $"{prefix}.trailSeconds");
+		BattleEffectRules.Number(TrailWidth, 0f, 50f, source, $"{prefix}.trailWidth");
+		BattleEffectRules.Number(Flicker, 0f, 1f, source, $"{prefix}.flicker");
+		BattleEffectRules.Number(Curve, 0f, 1f, source, $"{prefix}.curve");
+		BattleEffectRules.Number(ImpactBurstScale, 0f, 10f, source, $"{prefix}.impactBurstScale");
 		// The near-miss share may reach 2, so it is not limited to a 0 to 1 fraction.
-		BattleEffectRules.Number(NearMissShare, 0f, 2f, source, $"{value}.nearMissShare");
-		ImpactBurst?.Validate(content, source, $"{value}.impactBurst", sheets);
+		BattleEffectRules.Number(NearMissShare, 0f, 2f, source, $"{prefix}.nearMissShare");
+		ImpactBurst?.Validate(content, source, $"{prefix}.impactBurst", sheets);
 		// Flak and missile looks must carry their matching settings object; other kinds may still
 		// carry one, and it is validated if present.
 		if (Kind == ProjectileKind.Flak && Flak is null)
-			throw new InvalidDataException($"{source}: effects '{value}' needs a flak object with the shell cluster.");
-		Flak?.Validate(content, source, $"{value}.flak", sheets, cues);
+			throw new InvalidDataException($"{source}: effects '{prefix}' needs a flak object with the shell cluster.");
+		Flak?.Validate(content, source, $"{prefix}.flak", sheets, cues);
 		if (Kind == ProjectileKind.Missile && Missile is null)
-			throw new InvalidDataException($"{source}: effects '{value}' needs missile exhaust and wake settings.");
+			throw new InvalidDataException($"{source}: effects '{prefix}' needs missile exhaust and wake settings.");
 		// Missile settings use the look path itself as their prefix, not a ".missile" subpath.
-		Missile?.Validate(content, source, value);
+		Missile?.Validate(content, source, prefix);
 		// Every look needs at least one fire cue, while impact cues may be empty.
-		BattleEffectRules.Cues(FireCueIds, cues, 1, source, $"{value}.fireCueIds");
-		BattleEffectRules.Cues(ImpactCueIds, cues, 0, source, $"{value}.impactCueIds");
+		BattleEffectRules.Cues(FireCueIds, cues, 1, source, $"{prefix}.fireCueIds");
+		BattleEffectRules.Cues(ImpactCueIds, cues, 0, source, $"{prefix}.impactCueIds");
 	}
 }
