@@ -49,7 +49,7 @@ public sealed record BattleSquadronOptionsDefinition
             throw new InvalidDataException(source + ": 'engageRangePercent' must be 50–1000.");
         // A null value skips this check and falls back to 120, which EvadeReachShare turns into
         // 1.2; a set value of 250 gives 2.5.
-        if (EvadeReachPercent is float share && (float.IsNaN(share) || float.IsInfinity(share) || share is < 50f or > 500f))
+        if (EvadeReachPercent is float percent && (float.IsNaN(percent) || float.IsInfinity(percent) || percent is < 50f or > 500f))
             throw new InvalidDataException(source + ": 'evadeReachPercent' must be 50–500.");
     }
 }
