@@ -28,43 +28,43 @@ internal static class ShipSurfaceContact
             return false;
         }
 
-        (ShipDesignPlacement set, ShipDesignPlacement other) = Volume(first) <= Volume(second)
+        (ShipDesignPlacement larger, ShipDesignPlacement smaller) = Volume(first) <= Volume(second)
             ? (second, first)
             : (first, second);
 
         // A larger part without cell data cannot be tested any finer than its box.
-        if (set.Module.SurfaceCells.Length == 0)
+        if (larger.Module.SurfaceCells.Length == 0)
         {
             return true;
         }
 
-        Quaternion set_inverse = Quaternion.Conjugate(set.Rotation);
-        Vector3 set_full = set.LocalHalfSize;
+        Quaternion inverse = Quaternion.Conjugate(larger.Rotation);
+        Vector3 halfSize = larger.LocalHalfSize;
         // Keeps step above zero so that the divisions below never divide by zero on a flat axis.
-        Vector3 step = Vector3.Max(set_full * 2f / Cells, new(1e-6f));
+        Vector3 step = Vector3.Max(halfSize * 2f / Cells, new(1e-6f));
         // One cell of the smaller part, turned into the larger part's frame, sets how many of the
         // larger part's cells a probe spans.
         Vector3 span = Extent(
-            Quaternion.Concatenate(other.Rotation, set_inverse),
-            other.LocalHalfSize / Cells);
+            Quaternion.Concatenate(smaller.Rotation, inverse),
+            smaller.LocalHalfSize / Cells);
         int rx = Reach(span.X, step.X);
         int ry = Reach(span.Y, step.Y);
         int rz = Reach(span.Z, step.Z);
-        ulong[] solid = Solid(set.Module);
+        ulong[] solid = Solid(larger.Module);
 
-        foreach (Vector3 cell in Centres(other))
+        foreach (Vector3 cell in Centres(smaller))
         {
             // Mirroring is undone after the inverse rotation, which matches Centres applying the
             // mirror before rotating.
-            Vector3 point = Vector3.Transform(cell - set.Position, set_inverse);
+            Vector3 point = Vector3.Transform(cell - larger.Position, inverse);
 
-            if (set.Mirrored)
+            if (larger.Mirrored)
             {
                 point.X = -point.X;
             }
 
             // Compare by cell index, so a point on a face plane is not lost to float rounding.
-            Vector3 ijk = (point + set_full) / step;
+            Vector3 ijk = (point + halfSize) / step;
             int bx = (int)MathF.Floor(ijk.X);
             int by = (int)MathF.Floor(ijk.Y);
             int bz = (int)MathF.Floor(ijk.Z);
