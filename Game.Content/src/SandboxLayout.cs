@@ -138,20 +138,20 @@ internal static class SandboxLayout
         // The remainder, one at a time, to whichever province would have the fewest systems per unit of territory.
         for (int remaining = systems - 2 * provinces; remaining > 0; remaining--)
         {
-            int most = 0;
-            double most_ratio = double.MaxValue;
+            int sparsest = 0;
+            double lowestRatio = double.MaxValue;
             for (int province = 0; province < provinces; province++)
             {
                 // Ratio after adding one, so the system goes where it leaves density lowest.
                 double ratio = (counts[province] + 1) / weights[province];
-                if (ratio < most_ratio)
+                if (ratio < lowestRatio)
                 {
-                    most_ratio = ratio;
-                    most = province;
+                    lowestRatio = ratio;
+                    sparsest = province;
                 }
             }
 
-            counts[most]++;
+            counts[sparsest]++;
         }
 
         return counts;
