@@ -77,22 +77,22 @@ internal static class ShipDetailGrowth
             kit.MinimumParts,kit.MaximumParts,amount));
         // Without a budget, the cap is the smaller of the interpolated small-to-capital limit and
         // a random draw between the interpolated maximum and the kit maximum.
-        int limit2 = partBudget ?? Math.Min(minimum,random.Next(maximum,kit.MaximumParts+1));
+        int partLimit = partBudget ?? Math.Min(minimum,random.Next(maximum,kit.MaximumParts+1));
         bool cruiser = amount >= rules.CruiserLengthMeters/rules.MaximumComplexityLengthMeters;
         // Structural joints grow only by quota so a finished proportion stops accepting them.
         float structuralShare = float.Lerp(kit.StructuralPartFraction,
             kit.LargeStructuralPartFraction,familyComplexity);
         // The target leaves room for at least two more parts, a mirrored pair, but never exceeds
         // the overall cap.
-        int target = Math.Min(limit2,Math.Max(placed.Count+2,
-            (int)MathF.Ceiling(limit2*structuralShare)));
+        int target = Math.Min(partLimit,Math.Max(placed.Count+2,
+            (int)MathF.Ceiling(partLimit*structuralShare)));
         // Tier 0 grows structural fittings up to the quota, and tier 1 then adds equipment up to
         // the full cap. Each tier runs four rounds, so parts added in one round can support the
         // next.
         for (int tier = 0; tier < 2; tier++)
         for (int round = 0; round < 4; round++)
         {
-            int tierCountLimit = tier == 0 ? target : limit2;
+            int tierCountLimit = tier == 0 ? target : partLimit;
             // Only supports that existed when the round began are visited, so parts added in this
             // round wait for the next round.
             int supports = placed.Count;
