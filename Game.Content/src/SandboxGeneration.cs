@@ -120,7 +120,7 @@ public static class SandboxGeneration
         var factions = new List<FactionDefinition>();
         var portraits = new List<CharacterDefinition>();
         var doctrines = new List<(string FactionId, string Civil, string Naval)>();
-        var names2 = new HashSet<string>(StringComparer.Ordinal);
+        var usedNames = new HashSet<string>(StringComparer.Ordinal);
         var namedBy = new Dictionary<string, int>(StringComparer.Ordinal);
         var portraitUses = new Dictionary<string, int>(StringComparer.Ordinal);
 
@@ -136,7 +136,7 @@ public static class SandboxGeneration
                     new Dictionary<string, string>(StringComparer.Ordinal));
                 characters[index] = [.. made.Select(officer => officer.Id)];
                 CountPortraits(made, portraitUses);
-                names2.Add(names[index]);
+                usedNames.Add(names[index]);
                 setColors[index] = colors[index];
                 continue;
             }
@@ -151,7 +151,7 @@ public static class SandboxGeneration
             characters[index] = [.. template.CharacterIds
                 .Where(id => content.Characters[id].FactionId == faction.Id)];
             CountPortraits(characters[index].Select(id => content.Characters[id]), portraitUses);
-            names2.Add(names[index]);
+            usedNames.Add(names[index]);
         }
 
         var shapes = SandboxIdentity.Parts(content, "shape");
@@ -208,7 +208,7 @@ public static class SandboxGeneration
             var government = slot.Role == FactionRole.Empire && forms.Length > 0
                 ? forms[SandboxGovernment.Choose(forms, policies[index].Personality, Sub("government"))] : null;
             names[index] = SandboxIdentity.Name(content, cultures, slot.Role, slot.Culture,
-                Sub("name"), names2, namedBy, government, policies[index].Personality);
+                Sub("name"), usedNames, namedBy, government, policies[index].Personality);
             // Colour is left empty here and filled in after placement, when home positions are
             // known.
             colorsGenerated[index] = factions.Count;
