@@ -463,12 +463,12 @@ public static class SandboxGeneration
                     });
             }
             var order = VisualRandom.For(setup.Seed, slot.FactionId, "holdings");
-            var count2 = sites.Length;
+            var siteCount = sites.Length;
             // The capital comes first; the other members follow in a seeded order.
             var granted = map.Members[homes[owner]].Skip(1)
                 .OrderBy(index => systems[index].Id, StringComparer.Ordinal)
                 .OrderBy(_ => order.Next())
-                .Prepend(members[0]).Take(count2).ToArray();
+                .Prepend(members[0]).Take(siteCount).ToArray();
             for (var index = 0; index < granted.Length; index++)
                 systems[granted[index]] = CustomFactionStart.Grant(systems[granted[index]], owner, sites[index]);
             if (secondFleet is not null)
