@@ -360,19 +360,19 @@ internal static class ShipSternCluster
                 engineEntry.Housing && housing is not null ? housing : engine;
             // The bell height is the example's share of the aft height, with a floor of 12% of it.
             // Dividing by the model's y extent then turns that height into a scale factor.
-            float rime = Math.Max(
+            float moduleScale = Math.Max(
                 engineEntry.Size.Y * aftSize.Y,
                 aftSize.Y * 0.12f
             );
             Vector3 extents = ShipModuleFit.Extents(mounted);
-            rime /= Math.Max(extents.Y, 0.0001f);
+            moduleScale /= Math.Max(extents.Y, 0.0001f);
             // A bell stays within a share of the aft section's width and height.
             float clear = aftSize.X * 0.45f;
             float corridor = aftSize.Y * 0.9f;
             // The scale is further capped at 90% of the aft height and 45% of the aft width. The
             // 0.0001 guards stop a flat model from dividing by zero.
-            rime = Math.Min(rime, corridor / Math.Max(extents.Y, 0.0001f));
-            rime = Math.Min(rime, clear / Math.Max(extents.X, 0.0001f));
+            moduleScale = Math.Min(moduleScale, corridor / Math.Max(extents.Y, 0.0001f));
+            moduleScale = Math.Min(moduleScale, clear / Math.Max(extents.X, 0.0001f));
             // Offsets are fractions of the aft size. x keeps only its magnitude, because Install
             // places the mirror copy for any x off the centreline.
             float x = Math.Abs(engineEntry.Offset.X) * aftSize.X;
@@ -383,7 +383,7 @@ internal static class ShipSternCluster
                 kit,
                 placed,
                 mounted,
-                rime,
+                moduleScale,
                 x,
                 y,
                 random
