@@ -538,7 +538,7 @@ internal static class ShipSternCluster
     )
     {
         Vector3 center = placed[mass].Position;
-        Vector2 reach = new Vector2(half.X, half.Y) * 0.5f;
+        Vector2 reach = new Vector2(half.X, half.Y) * FootprintShare;
         float askedX = x;
         float askedY = y;
         // Step 0 tries the exact ask. Each later step moves a quarter of the way towards the mass
