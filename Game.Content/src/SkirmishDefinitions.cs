@@ -96,7 +96,7 @@ public sealed record SkirmishGuardRulesDefinition
     public required FloatRangeDefinition GrowthSeconds { get; init; }
 
     /// <summary>When, in sim-seconds after play starts, the pressure first comes — the universe
-    /// is already crowded by then (issue-board.md: 15–20 minutes in), so these are not the
+    /// is already crowded by then (15–20 minutes in), so these are not the
     /// generic rule's seconds (skirmishes.md).</summary>
     public required FloatRangeDefinition FirstRaidSeconds { get; init; }
 

@@ -9,7 +9,7 @@ namespace Game.Content;
 /// <para/>
 /// <see cref="PointsPerPlayer"/> は端の物資。<see cref="SharedPoints"/> はその広さに
 /// 最初から一律に要る 2 つめ以降の中央の物資で、その広さより少ない外部でも常にこの数で
-/// 据える。<c>plans/2026-09-30-skirmish-number-of-participants.md</c> § 5.B。
+/// 据える。
 /// </summary>
 public sealed record SkirmishMapSizeDefinition
 {

@@ -10,8 +10,7 @@ namespace Game.Content;
 /// 対戦で選ぶ遊び方。<see cref="Kind"/> が土地の作り・守り手の置き方・勝敗を向けるスイッチで、
 /// そのモード専用の読み手は別の <c>Kind</c> のスイッチの裏に置く。
 /// <para/>
-/// 参加者の対立・同盟と勝つための条件は触らない。条件だけの数も広さと同じ科目で読む
-/// （<c>plans/2026-09-29-configurable-skirmish-size.md</c>）。
+/// 参加者の対立・同盟と勝つための条件は触らない。条件だけの数も広さと同じ科目で読む。
 /// </summary>
 public sealed record SkirmishModeDefinition
 {
