@@ -120,7 +120,7 @@ public static class SandboxGeneration
         var factions = new List<FactionDefinition>();
         var portraits = new List<CharacterDefinition>();
         var doctrines = new List<(string FactionId, string Civil, string Naval)>();
-        var names2 = new HashSet<string>(StringComparer.Ordinal);
+        var usedNames = new HashSet<string>(StringComparer.Ordinal);
         var namedBy = new Dictionary<string, int>(StringComparer.Ordinal);
         var portraitUses = new Dictionary<string, int>(StringComparer.Ordinal);
 
@@ -136,7 +136,7 @@ public static class SandboxGeneration
                     new Dictionary<string, string>(StringComparer.Ordinal));
                 characters[index] = [.. made.Select(officer => officer.Id)];
                 CountPortraits(made, portraitUses);
-                names2.Add(names[index]);
+                usedNames.Add(names[index]);
                 setColors[index] = colors[index];
                 continue;
             }
@@ -151,7 +151,7 @@ public static class SandboxGeneration
             characters[index] = [.. template.CharacterIds
                 .Where(id => content.Characters[id].FactionId == faction.Id)];
             CountPortraits(characters[index].Select(id => content.Characters[id]), portraitUses);
-            names2.Add(names[index]);
+            usedNames.Add(names[index]);
         }
 
         var shapes = SandboxIdentity.Parts(content, "shape");
@@ -208,7 +208,7 @@ public static class SandboxGeneration
             var government = slot.Role == FactionRole.Empire && forms.Length > 0
                 ? forms[SandboxGovernment.Choose(forms, policies[index].Personality, Sub("government"))] : null;
             names[index] = SandboxIdentity.Name(content, cultures, slot.Role, slot.Culture,
-                Sub("name"), names2, namedBy, government, policies[index].Personality);
+                Sub("name"), usedNames, namedBy, government, policies[index].Personality);
             // Colour is left empty here and filled in after placement, when home positions are
             // known.
             colorsGenerated[index] = factions.Count;
@@ -463,12 +463,12 @@ public static class SandboxGeneration
                     });
             }
             var order = VisualRandom.For(setup.Seed, slot.FactionId, "holdings");
-            var count2 = sites.Length;
+            var siteCount = sites.Length;
             // The capital comes first; the other members follow in a seeded order.
             var granted = map.Members[homes[owner]].Skip(1)
                 .OrderBy(index => systems[index].Id, StringComparer.Ordinal)
                 .OrderBy(_ => order.Next())
-                .Prepend(members[0]).Take(count2).ToArray();
+                .Prepend(members[0]).Take(siteCount).ToArray();
             for (var index = 0; index < granted.Length; index++)
                 systems[granted[index]] = CustomFactionStart.Grant(systems[granted[index]], owner, sites[index]);
             if (secondFleet is not null)
