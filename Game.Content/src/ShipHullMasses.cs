@@ -42,9 +42,9 @@ internal static class ShipHullMasses
         // No example offers a secondary mass, so nothing can be added.
         if(examples.Length==0)
             return;
-        float halfBreadthLimit=ShipSilhouetteRules.Proportions(kit,1f).Item1.Minimum*0.7f;
+        float slendernessLimit=ShipSilhouetteRules.Proportions(kit,1f).Item1.Minimum*0.7f;
         (Vector3 minimum,Vector3 maximum)=ShipClassMeasurement.Bounds(placed);
-        float halfHeightLimit=(maximum.Z-minimum.Z)/MathF.Max(halfBreadthLimit,0.1f)/2f;
+        float halfBreadthLimit=(maximum.Z-minimum.Z)/MathF.Max(slendernessLimit,0.1f)/2f;
         // Start among the first six examples, which carry the most secondary masses after sorting.
         int start=random.Next(Math.Min(examples.Length,6));
         // Try at most ten examples, cycling from start, and stop as soon as the minimum is met.
@@ -57,7 +57,7 @@ internal static class ShipHullMasses
                 // Stop while at least four parts of budget remain.
                 if(placed.Count+4>scale.PartBudget)
                     break;
-                Place(content,kit,placed,spine,entry,halfHeightLimit,style,random);
+                Place(content,kit,placed,spine,entry,halfBreadthLimit,style,random);
             }
         }
     }
