@@ -44,14 +44,14 @@ internal static class GalaxyLayoutGenerator
                     continue;
                 }
 
-                bool checked_ = true;
+                bool farEnough = true;
                 for (int other = 0; other < index; other++) {
                     if (Vector2.DistanceSquared(candidate, centers[other]) < minimum * minimum) {
-                        checked_ = false;
+                        farEnough = false;
                         break;
                     }
                 }
-                if (checked_) {
+                if (farEnough) {
                     centers[index] = candidate; found = true; break;
                 }
             }
@@ -113,14 +113,14 @@ internal static class GalaxyLayoutGenerator
                         if (Vector2.DistanceSquared(candidate, other) < layout.MinimumSystemSeparation * layout.MinimumSystemSeparation) { inside = false; break; }
                     }
                     if (inside) {
-                        int systemIndex_ = systemIndex[provinceSystemId];
+                        int indexOfSystem = systemIndex[provinceSystemId];
                         // The shuffled list is only refilled once every planet has been used, so
                         // each identity repeats only after all the others have appeared.
                         if (nextPlanet == planetsByDrawOrder.Length) {
                             planetOrder.Shuffle(planetsByDrawOrder);
                             nextPlanet = 0;
                         }
-                        systems[systemIndex_] = systems[systemIndex_] with { Position = new PositionDefinition(candidate.X, 0, candidate.Y), PlanetId = planetsByDrawOrder[nextPlanet++] };
+                        systems[indexOfSystem] = systems[indexOfSystem] with { Position = new PositionDefinition(candidate.X, 0, candidate.Y), PlanetId = planetsByDrawOrder[nextPlanet++] };
                         placed.Add(candidate);
                         placedSystem = true;
                         break;

@@ -10,18 +10,18 @@ internal static class GalaxyObjectPlacement
         GalaxyLayoutDefinition layout = campaign.GalaxyLayout;
         Dictionary<string, CampaignSystemDefinition> systems = campaign.Systems.ToDictionary(system => system.Id, StringComparer.Ordinal);
         ContentEntry<MapSceneDefinition>[] scenes = content.MapScenes.Entries.Where(entry => entry.Definition.CampaignId == campaign.Id).ToArray();
-        List<CampaignClearanceSphere> fixed_ = new();
+        List<CampaignClearanceSphere> fixedSpheres = new();
         CampaignClearanceGrid grid = CampaignClearanceGrid.ForSystems(campaign);
         foreach (ContentEntry<MapSceneDefinition> entry in scenes) {
             foreach (CampaignSystemDefinition system in campaign.Systems) {
-                fixed_.Add(new CampaignClearanceSphere(Position(system.Position), CampaignMapClearance.WorldRadius(content.Planets[system.PlanetId], entry.Definition.PlanetDiameter)));
+                fixedSpheres.Add(new CampaignClearanceSphere(Position(system.Position), CampaignMapClearance.WorldRadius(content.Planets[system.PlanetId], entry.Definition.PlanetDiameter)));
             }
             foreach (MapObjectDefinition item in entry.Definition.Objects) {
-                if (Solid(item) && !Movable(item)) { CampaignMapClearance.AddObjectSpheres(fixed_, content, item, Position(systems[item.SystemId].Position), campaign.MapAppearance.OrbitSegments); }
+                if (Solid(item) && !Movable(item)) { CampaignMapClearance.AddObjectSpheres(fixedSpheres, content, item, Position(systems[item.SystemId].Position), campaign.MapAppearance.OrbitSegments); }
             }
         }
-        foreach (CampaignClearanceSphere? room in rooms ?? Array.Empty<CampaignClearanceSphere?>()) { if (room is not null) { fixed_.Add(room.Value); } }
-        foreach (CampaignClearanceSphere sphere in fixed_) { grid.Add(sphere); }
+        foreach (CampaignClearanceSphere? room in rooms ?? Array.Empty<CampaignClearanceSphere?>()) { if (room is not null) { fixedSpheres.Add(room.Value); } }
+        foreach (CampaignClearanceSphere sphere in fixedSpheres) { grid.Add(sphere); }
         foreach (ContentEntry<MapSceneDefinition> entry in scenes) {
             MapObjectDefinition[] objects = entry.Definition.Objects.ToArray();
             // Objects are placed in ordinal id order, because each placed sphere blocks the ones
