@@ -69,17 +69,17 @@ internal static class ModelMemberGenerator
         {
             if (stage.ModelId == classId)
                 continue;
-            var all = current.Parts.Where(part => part.BuildProgress <= stage.Progress).ToArray();
+            var stageParts = current.Parts.Where(part => part.BuildProgress <= stage.Progress).ToArray();
             // Variation can drop every part a stage needs, so the supporting hull must stay
             // mandatory.
-            if (all.Length == 0)
+            if (stageParts.Length == 0)
                 throw new InvalidDataException($"{anchor.Source}: member '{id}' has an empty stage '{stage.ModelId}'. Keep its supporting hull mandatory.");
-            var base2 = content.Models[stage.ModelId];
-            content.Models.AddGenerated(base2 with
+            var stageModel = content.Models[stage.ModelId];
+            content.Models.AddGenerated(stageModel with
             {
                 Id = stage.ModelId + suffix,
                 GeometrySourceId = classId,
-                Parts = all,
+                Parts = stageParts,
                 SurfaceAppearance = current.SurfaceAppearance
             }, anchor.Source, anchor.ModDirectory);
         }
