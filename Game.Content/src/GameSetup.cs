@@ -105,7 +105,7 @@ public static class GameSetupRules
 		if (!TakesSetup(content, campaign)) throw new System.IO.InvalidDataException($"Game setup: campaign '{campaign.Id}' takes no game setup. Start it without one.");
 		var required = campaign.Sandbox is null ? GameMode.Campaign : GameMode.Sandbox;
 		if (setup.Mode != required) throw new System.IO.InvalidDataException($"{"Game setup"}: campaign '{campaign.Id}' needs mode {required}.");
-		if (setup.OriginId is { } managed && (required != GameMode.Sandbox || content.EmpireChoices.Find(managed, "Game setup originId").Definition.Kind != EmpireChoiceKind.Origin)) throw new System.IO.InvalidDataException("Game setup: originId must name a Sandbox origin.");
+		if (setup.OriginId is { } originId && (required != GameMode.Sandbox || content.EmpireChoices.Find(originId, "Game setup originId").Definition.Kind != EmpireChoiceKind.Origin)) throw new System.IO.InvalidDataException("Game setup: originId must name a Sandbox origin.");
 		var threats = setup.Threats ?? throw new System.IO.InvalidDataException("Game setup: supply threat settings.");
 		if (setup.Victory is null) throw new System.IO.InvalidDataException("Game setup: supply victory settings.");
 		if (campaign.Threats is { } ranges)
@@ -197,7 +197,7 @@ public static class GameSetupRules
 		System.ArgumentNullException.ThrowIfNull(content);
 		System.ArgumentNullException.ThrowIfNull(setup);
 		// The campaign is its base plus the setup's choices, so the base must be the one this content was set up from.
-		if (!Bases.TryGetValue(content, out var bases) || bases.Id != setup.CampaignId || content.Campaigns.Find(setup.CampaignId, "game setup").Definition.Setup is not { } current)
+		if (!Bases.TryGetValue(content, out var baseCampaign) || baseCampaign.Id != setup.CampaignId || content.Campaigns.Find(setup.CampaignId, "game setup").Definition.Setup is not { } current)
 			throw new System.InvalidOperationException($"Campaign '{setup.CampaignId}' was not loaded with a game setup. Load it with one first.");
 		Validate(content, setup, content.CustomFaction);
 		// Anything that shapes the generated galaxy must match the loaded setup; only story,
@@ -208,7 +208,7 @@ public static class GameSetupRules
 			throw new System.IO.InvalidDataException("This change needs a new galaxy. Load the game again with the new setup.");
 		// Choices start again from the stored base, not from the current campaign, so earlier
 		// choices do not pile up.
-		content.Campaigns.ReplaceGenerated(Choices(content, bases, setup));
+		content.Campaigns.ReplaceGenerated(Choices(content, baseCampaign, setup));
 		content.Validate();
 	}
 
