@@ -125,7 +125,7 @@ public sealed class LauncherState : ViewModel
     public bool IsInstalled(string version) => Versions.Any(
         installed => !installed.IsLocal && installed.Version == version);
 
-    /// <summary>The version Play starts: the selected one, or the newest installed (read.8).</summary>
+    /// <summary>The version Play starts: the selected one, or the newest installed.</summary>
     public InstalledVersion? PlayVersion => Versions
         .FirstOrDefault(version => version.Version == Settings.SelectedVersion)
         ?? Versions.FirstOrDefault();
@@ -134,7 +134,7 @@ public sealed class LauncherState : ViewModel
         .Where(mod => Array.IndexOf(Settings.EnabledMods, mod.Id) >= 0)
         .ToList();
 
-    /// <summary>The mods a version starts with: the collection, and none with the demo (read.9).</summary>
+    /// <summary>The mods a version starts with: the collection, and none with the demo.</summary>
     public List<InstalledMod> ModsFor(InstalledVersion version) =>
         version.Channel == "demo" ? [] : EnabledMods;
 
@@ -193,7 +193,7 @@ public sealed class LauncherState : ViewModel
         Changed?.Invoke();
     }
 
-    /// <summary>The key decides which channel the list offers, so change it the moment we know (read.6).</summary>
+    /// <summary>The key decides which channel the list offers, so change it the moment we know.</summary>
     public void ApplyChannel()
     {
         OfferFromSavedList();
@@ -408,7 +408,7 @@ public sealed class LauncherState : ViewModel
 
     // -------------------------------------------------------------- move game
 
-    /// <summary>Moves the whole game to another drive, same or different (phase 2 item 7).</summary>
+    /// <summary>Moves the whole game to another drive, same or different.</summary>
     public async Task MoveInstallFolderAsync(string? picked)
     {
         if (IsInstalling)
@@ -502,7 +502,7 @@ public sealed class LauncherState : ViewModel
 
     // --------------------------------------------------------------- versions
 
-    /// <summary>Removes the oldest installed versions above the limit, none of them local builds (phase 2 item 2).</summary>
+    /// <summary>Removes the oldest installed versions above the limit, none of them local builds.</summary>
     public int RemoveVersionsOverLimit()
     {
         var removed = 0;
@@ -544,7 +544,7 @@ public sealed class LauncherState : ViewModel
 
     // ------------------------------------------------------------------- play
 
-    /// <summary>Why the Play button is off, or null when it can start (read.8).</summary>
+    /// <summary>Why the Play button is off, or null when it can start.</summary>
     public string? PlayBlocker()
     {
         if (GameRunning) return "The game is running.";
@@ -616,7 +616,7 @@ public sealed class LauncherState : ViewModel
         ?? "unknown";
 }
 
-/// <summary>The launcher's own update, from its own update server (phase 2 item 3).</summary>
+/// <summary>The launcher's own update, from its own update server.</summary>
 public sealed class LauncherUpdateViewModel : ViewModel
 {
     private readonly LauncherState _state;
