@@ -94,8 +94,8 @@ public sealed class VersionRowViewModel : ViewModel
                 return "";
             }
             // The indexer assumes every offered release carries a package for this platform.
-            ReleasePackage size = Release.Packages[Platform.PackageId];
-            return $"Download {DiskSize.Text(size.DownloadBytes)} · {DiskSize.Text(size.InstalledBytes)} on disk";
+            ReleasePackage package = Release.Packages[Platform.PackageId];
+            return $"Download {DiskSize.Text(package.DownloadBytes)} · {DiskSize.Text(package.InstalledBytes)} on disk";
         }
     }
     public bool HasSize => SizeText.Length > 0;
@@ -155,10 +155,10 @@ public sealed class VersionRowViewModel : ViewModel
     {
         // Picking the first downloaded build clears the stored choice; any other
         // build is remembered by its version.
-        InstalledVersion? local = _state.Versions.FirstOrDefault(version => !version.IsLocal);
+        InstalledVersion? newest = _state.Versions.FirstOrDefault(version => !version.IsLocal);
         // Stored as null when this copy is the first downloaded build; stored as its version
         // otherwise.
-        string? stored = local is not null && local.Folder == Installed!.Folder
+        string? stored = newest is not null && newest.Folder == Installed!.Folder
             ? null : Installed!.Version;
         _state.ChangeSettings(settings => settings with { SelectedVersion = stored });
     }
