@@ -41,15 +41,15 @@ public partial class SettingsView : UserControl
     /// The item templates of the page: a Choice label for the channel, after-launch, display
     /// mode, resolution, frame limit and language boxes, and the disk-use row.
     /// </summary>
-    private static class XamlClosure_6
+    private static class ItemTemplates
     {
-        public static object Build_1(IServiceProvider services) => ChoiceItem();
-        public static object Build_2(IServiceProvider services) => ChoiceItem();
-        public static object Build_3(IServiceProvider services) => CreateRowTemplate().Build(null)!;
-        public static object Build_4(IServiceProvider services) => ChoiceItem();
-        public static object Build_5(IServiceProvider services) => ChoiceItem();
-        public static object Build_6(IServiceProvider services) => ChoiceItem();
-        public static object Build_7(IServiceProvider services) => ChoiceItem();
+        public static object ChannelItem(IServiceProvider services) => ChoiceItem();
+        public static object AfterLaunchItem(IServiceProvider services) => ChoiceItem();
+        public static object DiskUseRowItem(IServiceProvider services) => CreateRowTemplate().Build(null)!;
+        public static object WindowModeItem(IServiceProvider services) => ChoiceItem();
+        public static object ResolutionItem(IServiceProvider services) => ChoiceItem();
+        public static object FrameLimitItem(IServiceProvider services) => ChoiceItem();
+        public static object LanguageItem(IServiceProvider services) => ChoiceItem();
 
         private static object ChoiceItem() => CreateTextItemTemplate().Build(null)!;
     }

@@ -151,7 +151,7 @@ namespace GameLauncher.Views {
 
 			var rows = new StackPanel();
 
-			var channelRow = ChoiceRow("Release channel", "Channels", "Channel", &XamlClosure_6.Build_1, services);
+			var channelRow = ChoiceRow("Release channel", "Channels", "Channel", &ItemTemplates.ChannelItem, services);
 			// The channel row is hidden when CanChooseChannel is false, so no empty combo box is shown.
 			channelRow.Bind(IsVisibleProperty, new Binding("CanChooseChannel"));
 			rows.Children.Add(channelRow);
@@ -203,7 +203,7 @@ namespace GameLauncher.Views {
 			rows.Children.Add(keepRow);
 
 			rows.Children.Add(ToggleRow("Keep downloads after an install", "KeepDownloads"));
-			rows.Children.Add(ChoiceRow("After the game starts", "AfterLaunchChoices", "AfterLaunch", &XamlClosure_6.Build_2, services));
+			rows.Children.Add(ChoiceRow("After the game starts", "AfterLaunchChoices", "AfterLaunch", &ItemTemplates.AfterLaunchItem, services));
 			rows.Children.Add(ToggleRow("Update the launcher", "CheckLauncherUpdates"));
 
 			panel.Children.Add(rows);
@@ -261,7 +261,7 @@ namespace GameLauncher.Views {
 
 			var usage = new ItemsControl();
 			usage.Bind(ItemsControl.ItemsSourceProperty, new Binding("Rows"));
-			usage.ItemTemplate = DeferredTemplate(typeof(DiskUseRow), &XamlClosure_6.Build_3, services);
+			usage.ItemTemplate = DeferredTemplate(typeof(DiskUseRow), &ItemTemplates.DiskUseRowItem, services);
 			content.Children.Add(usage);
 
 			content.Children.Add(Muted("Local builds are outside the library and are not counted."));
@@ -289,15 +289,15 @@ namespace GameLauncher.Views {
 			// Editable disables every game setting below at once; the warning above stays outside
 			// this panel so it is still readable.
 			settings.Bind(IsEnabledProperty, new Binding("Editable"));
-			settings.Children.Add(ChoiceRow("Display mode", "WindowModes", "WindowMode", &XamlClosure_6.Build_4, services));
-			settings.Children.Add(ChoiceRow("Resolution", "Resolutions", "Resolution", &XamlClosure_6.Build_5, services));
+			settings.Children.Add(ChoiceRow("Display mode", "WindowModes", "WindowMode", &ItemTemplates.WindowModeItem, services));
+			settings.Children.Add(ChoiceRow("Resolution", "Resolutions", "Resolution", &ItemTemplates.ResolutionItem, services));
 			settings.Children.Add(ToggleRow("VSync", "VSync"));
-			settings.Children.Add(ChoiceRow("Frame limit", "FrameLimits", "FrameLimit", &XamlClosure_6.Build_6, services));
+			settings.Children.Add(ChoiceRow("Frame limit", "FrameLimits", "FrameLimit", &ItemTemplates.FrameLimitItem, services));
 			// Interface scale and text size snap in steps of 5 inside their ranges, so 75 to 150
 			// gives 16 positions; the volume sliders move freely from 0 to 100.
 			settings.Children.Add(SliderRow("Interface scale", 75, 150, "InterfaceScale", true));
 			settings.Children.Add(SliderRow("Text size", 80, 150, "TextSize", true));
-			settings.Children.Add(ChoiceRow("Language", "Languages", "Language", &XamlClosure_6.Build_7, services));
+			settings.Children.Add(ChoiceRow("Language", "Languages", "Language", &ItemTemplates.LanguageItem, services));
 			settings.Children.Add(Heading("Audio"));
 			settings.Children.Add(SliderRow("Master volume", 0, 100, "Master", false));
 			settings.Children.Add(SliderRow("Music", 0, 100, "Music", false));
