@@ -13,13 +13,13 @@ namespace GameLauncher.Views
 {
     public partial class FeedbackView : UserControl
     {
-        private partial class XamlClosure_2
+        private partial class PollCardTemplates
         {
             /// <summary>
             /// Builds one poll card; every binding is relative to the card's DataContext, so the
             /// poll item must expose each property name used below or that binding stays empty.
             /// </summary>
-            public static object? Build_1(IServiceProvider serviceProvider)
+            public static object? PollCard(IServiceProvider serviceProvider)
             {
                 var card = new Border
                 {
@@ -49,7 +49,7 @@ namespace GameLauncher.Views
                 // The poll has one kind, so at most one of them shows.
                 var singleChoiceOptions = new ItemsControl
                 {
-                    ItemTemplate = new FuncDataTemplate<PollOptionViewModel>((_, _) => (Control?)Build_2(serviceProvider))
+                    ItemTemplate = new FuncDataTemplate<PollOptionViewModel>((_, _) => (Control?)SingleChoiceOption(serviceProvider))
                 };
                 singleChoiceOptions.Bind(ItemsControl.ItemsSourceProperty, new Binding("Options"));
                 singleChoiceOptions.Bind(Visual.IsVisibleProperty, new Binding("IsSingle"));
@@ -57,7 +57,7 @@ namespace GameLauncher.Views
 
                 var multipleChoiceOptions = new ItemsControl
                 {
-                    ItemTemplate = new FuncDataTemplate<PollOptionViewModel>((_, _) => (Control?)Build_3(serviceProvider))
+                    ItemTemplate = new FuncDataTemplate<PollOptionViewModel>((_, _) => (Control?)MultipleChoiceOption(serviceProvider))
                 };
                 multipleChoiceOptions.Bind(ItemsControl.ItemsSourceProperty, new Binding("Options"));
                 multipleChoiceOptions.Bind(Visual.IsVisibleProperty, new Binding("IsMultiple"));
@@ -65,8 +65,8 @@ namespace GameLauncher.Views
 
                 var ratingOptions = new ItemsControl
                 {
-                    ItemsPanel = new FuncTemplate<Panel?>(() => (Panel?)Build_4(serviceProvider)),
-                    ItemTemplate = new FuncDataTemplate<PollOptionViewModel>((_, _) => (Control?)Build_5(serviceProvider))
+                    ItemsPanel = new FuncTemplate<Panel?>(() => (Panel?)RatingPanel(serviceProvider)),
+                    ItemTemplate = new FuncDataTemplate<PollOptionViewModel>((_, _) => (Control?)RatingOption(serviceProvider))
                 };
                 ratingOptions.Bind(ItemsControl.ItemsSourceProperty, new Binding("Options"));
                 ratingOptions.Bind(Visual.IsVisibleProperty, new Binding("IsRating"));
@@ -125,7 +125,7 @@ namespace GameLauncher.Views
 
                 var ideas = new ItemsControl
                 {
-                    ItemTemplate = new FuncDataTemplate<IdeaRowViewModel>((_, _) => (Control?)Build_6(serviceProvider))
+                    ItemTemplate = new FuncDataTemplate<IdeaRowViewModel>((_, _) => (Control?)IdeaRow(serviceProvider))
                 };
                 ideas.Bind(ItemsControl.ItemsSourceProperty, new Binding("Ideas"));
                 ideasPanel.Children.Add(ideas);
@@ -191,7 +191,7 @@ namespace GameLauncher.Views
             /// One option of a single-choice poll: a radio button in the poll's own group, so
             /// choosing it clears the others of that poll only.
             /// </summary>
-            public static object? Build_2(IServiceProvider serviceProvider)
+            public static object? SingleChoiceOption(IServiceProvider serviceProvider)
             {
                 var choice = new RadioButton();
                 choice.Bind(RadioButton.GroupNameProperty, new Binding("Group"));
@@ -199,17 +199,17 @@ namespace GameLauncher.Views
             }
 
             /// <summary>One option of a multiple-choice poll: a check box.</summary>
-            public static object? Build_3(IServiceProvider serviceProvider) => Option(new CheckBox());
+            public static object? MultipleChoiceOption(IServiceProvider serviceProvider) => Option(new CheckBox());
 
             /// <summary>The scores of a rating poll stand side by side, 1 to 5.</summary>
-            public static object? Build_4(IServiceProvider serviceProvider) =>
+            public static object? RatingPanel(IServiceProvider serviceProvider) =>
                 new StackPanel { Orientation = Orientation.Horizontal, Spacing = 18 };
 
             /// <summary>
             /// One score of a rating poll: a radio button with the score, and under it how many
             /// chose it once results may be shown.
             /// </summary>
-            public static object? Build_5(IServiceProvider serviceProvider)
+            public static object? RatingOption(IServiceProvider serviceProvider)
             {
                 var score = new StackPanel { Spacing = 2 };
 
@@ -230,7 +230,7 @@ namespace GameLauncher.Views
             /// One idea of an ideas poll: its title, state, details and the studio's reply, with
             /// the vote button and the count beside them.
             /// </summary>
-            public static object? Build_6(IServiceProvider serviceProvider)
+            public static object? IdeaRow(IServiceProvider serviceProvider)
             {
                 var row = new Border { Margin = new Thickness(0, 0, 0, 6) };
                 row.Classes.Add("inset");

@@ -303,7 +303,7 @@ public partial class FeedbackView : UserControl
 
     /// <summary>One poll card, built by the card template with the services it hands on.</summary>
     private static Control BuildPollCard() =>
-        (Control)XamlClosure_2.Build_1(XamlIlRuntimeHelpers.CreateRootServiceProviderV2())!;
+        (Control)PollCardTemplates.PollCard(XamlIlRuntimeHelpers.CreateRootServiceProviderV2())!;
 
     /// <summary>One picture that goes with the report: its file name and a way to take it out.</summary>
     private static Control BuildPictureRow()
