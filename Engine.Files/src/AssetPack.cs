@@ -105,7 +105,7 @@ public sealed class AssetPack : IDisposable
             string name = System.Text.Encoding.UTF8.GetString(span.Slice(2, nameLength));
             span = span[(2 + nameLength)..];
             long offset = BinaryPrimitives.ReadInt64LittleEndian(span);
-            int sealed_ = BinaryPrimitives.ReadInt32LittleEndian(span[8..]);
+            int sealedLength = BinaryPrimitives.ReadInt32LittleEndian(span[8..]);
             int plain = BinaryPrimitives.ReadInt32LittleEndian(span[12..]);
             byte codec = span[16];
             byte[] entryNonce = span.Slice(17, NonceBytes).ToArray();
@@ -115,18 +115,18 @@ public sealed class AssetPack : IDisposable
             // way its codec is written.
             bool shaped = codec switch
             {
-                Stored => sealed_ == plain + TagBytes,
-                Zlib => sealed_ > TagBytes && plain >= 0,
+                Stored => sealedLength == plain + TagBytes,
+                Zlib => sealedLength > TagBytes && plain >= 0,
                 _ => false,
             };
             // The end check compares as long, so an offset near the end plus a large sealed length
             // cannot wrap past the file length.
-            if (offset < dataStart || !shaped || offset + sealed_ > fileLength)
+            if (offset < dataStart || !shaped || offset + sealedLength > fileLength)
             	throw new InvalidDataException(
             		$"{path}: the asset pack entry '{name}' is damaged.");
 
             // A name that appears twice keeps the later entry.
-            entries[name] = new Entry(offset, sealed_, plain, codec == Zlib, entryNonce);
+            entries[name] = new Entry(offset, sealedLength, plain, codec == Zlib, entryNonce);
         }
         return entries;
     }
@@ -148,10 +148,10 @@ public sealed class AssetPack : IDisposable
 
         // Each read allocates the whole sealed entry, because the tag can only be checked over all
         // of it.
-        byte[] sealed_ = new byte[entry.SealedLength];
-        ReadExactly(_file, sealed_, entry.Offset, name);
+        byte[] sealedBytes = new byte[entry.SealedLength];
+        ReadExactly(_file, sealedBytes, entry.Offset, name);
         // Each entry has its own nonce, so one key can seal every entry without reusing a nonce.
-        byte[] opened = Unseal(_key, entry.Nonce, sealed_, name);
+        byte[] opened = Unseal(_key, entry.Nonce, sealedBytes, name);
         if (!entry.IsZlib)
             return opened;
         return Unpack(opened, entry.PlainLength, name);
