@@ -102,7 +102,7 @@ public sealed class LauncherState : ViewModel
     /// </summary>
     public bool HasGameAccess => !NeedsKey || (Activation.IsActive && Activation.Allows("game"));
 
-    /// <summary>The channel of the release list the key is offered (read.6).</summary>
+    /// <summary>The channel of the release list the key is offered.</summary>
     public string OfferedChannel => HasGameAccess ? Settings.Channel : "demo";
 
     public LauncherSettings Settings { get; private set; }
@@ -258,7 +258,7 @@ public sealed class LauncherState : ViewModel
 
     public void CancelInstall() => _installCancel?.Cancel();
 
-    /// <summary>The reason a release cannot be downloaded right now, or null when it can (read.7).</summary>
+    /// <summary>The reason a release cannot be downloaded right now, or null when it can.</summary>
     public string? InstallBlocker(GameRelease release)
     {
         // Demo releases and builds without a key service never need activation.
@@ -322,7 +322,7 @@ public sealed class LauncherState : ViewModel
         ShowStatus("Deactivated this computer. Installed versions still play.");
     }
 
-    /// <summary>At launch: a production key or the itch.io link may have ended since the last check (read.7).</summary>
+    /// <summary>At launch: a production key or the itch.io link may have ended since the last check.</summary>
     public async Task CheckActivationAsync(CancellationToken cancel)
     {
         if (KeyService is null || !Activation.IsActive) return;
