@@ -138,7 +138,7 @@ public static partial class CampaignClearancePlacement
         for (int i = 0; i < (verticalOnly ? 2 : directions); i++)
         {
             Vector3 direction = verticalOnly ? (i == 0 ? Vector3.UnitY : -Vector3.UnitY) :
-                new((float)Engine.Math.DetMath.Cos(i * MathF.Tau / directions), 0, (float)Engine.Math.DetMath.Sin(i * MathF.Tau / directions));
+                new(Engine.Math.DetMath.Cos(i * MathF.Tau / directions), 0, Engine.Math.DetMath.Sin(i * MathF.Tau / directions));
             int occupied = Occupied(preferred, direction, radius, gap, obstacles, intervals);
             Add(ClearDistance(intervals[..occupied], 0f), obstacles);
             Add(ClearDistance(intervals[..occupied], radius + gap), obstacles);
