@@ -164,7 +164,7 @@ CampaignBattleSiteRules.Validate(content);
                 // TryAdd sits inside the condition, so a repeated system ID fails here. An owner
                 // of -1 is allowed for systems, while fleets and ai entries need an owner of 0 or
                 // more.
-                Require(systems.TryAdd(system.Id, system) && system.Owner >= -1 && system.Owner < campaign.StartingCredits.Length && system.IncomePerTurn >= 0 && system.BuildingSlots is >= 0 and <= 12, entry.Source, system.Id, "Use unique system IDs, a valid owner, nonnegative income, and leave buildingSlots out.");
+                Require(systems.TryAdd(system.Id, system) && system.Owner >= -1 && system.Owner < campaign.StartingCredits.Length && system.IncomePerTurn >= 0 && system.BuildingSlots is >= 0 and <= CampaignSystemDefinition.MaximumBuildingSlots, entry.Source, system.Id, "Use unique system IDs, a valid owner, nonnegative income, and leave buildingSlots out.");
             }
             // Galaxy composition runs after all systems have passed their own checks.
             GalaxyCompositionRules.Validate(content, campaign, entry.Source);
@@ -247,7 +247,7 @@ internal static void ValidatePolicy(ContentCatalog content, CampaignAiDefinition
         CampaignDefenceWeightRules.Validate(ai.DefenceWeights, source, campaignId, ai.Owner);
         // Support must be present. Orders per turn range from 1 to 64 and spending from 1 to 100
         // percent. The message names the ai owner.
-        Require(ai.Support != null && ai.Support.MaximumOrdersPerTurn is >= 1 and <= 64 && ai.Support.SpendingPercent is >= 1 and <= 100, source, campaignId, $"AI owner {ai.Owner}: supply support.maximumOrdersPerTurn from 1 to {64} and support.spendingPercent from 1 to 100.");
+        Require(ai.Support != null && ai.Support.MaximumOrdersPerTurn is >= 1 and <= CampaignSupportDefinition.OrderLimit && ai.Support.SpendingPercent is >= 1 and <= 100, source, campaignId, $"AI owner {ai.Owner}: supply support.maximumOrdersPerTurn from 1 to {CampaignSupportDefinition.OrderLimit} and support.spendingPercent from 1 to 100.");
         foreach (string buildingId in ai.BuildingIds) content.Buildings.Find(buildingId, source + " ai buildingIds");
         foreach (string recruitmentId in ai.RecruitmentIds) content.Recruitments.Find(recruitmentId, source + " ai recruitmentIds");
         // Every ID is looked up before the duplicate check, so a missing ID is reported before a

@@ -79,7 +79,7 @@ internal static class CampaignStartingBuildings
         // A system with 0 building slots gets 12 and skips the first development level's bonus.
         // Otherwise the first level's added slots count; for example, 8 plus 2 gives 10.
         var baseSlots = system.BuildingSlots == 0
-            ? 12
+            ? CampaignSystemDefinition.MaximumBuildingSlots
             : system.BuildingSlots
                 + (campaign.Development?.Levels[0].BuildingSlotsAdded ?? 0);
         var starterUse = new Dictionary<string, int>(StringComparer.Ordinal);
@@ -95,7 +95,7 @@ internal static class CampaignStartingBuildings
             var usesFinalLocationSlot = definition.UsesSlot;
             // Starters may fill at most 12 slots even when more exist. For example, with 10 base
             // slots, a fourth entry can only fit once earlier entries have added slots.
-            if (index >= Math.Min(baseSlots, 12) || used >= definition.MaximumPerSystem
+            if (index >= Math.Min(baseSlots, CampaignSystemDefinition.MaximumBuildingSlots) || used >= definition.MaximumPerSystem
                 || (definition.ProvidesShipyard && anyShipyard)
                 || (definition.RequiresCapital && !campaign.Provinces.Any(
                     province => province.CapitalSystemId == system.Id))

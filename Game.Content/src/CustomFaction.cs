@@ -277,7 +277,7 @@ public static class CustomFactionRules
     {
         // Only schema version 4 is accepted. Any other version must be recreated rather than
         // migrated.
-        if (definition.SchemaVersion != 4)
+        if (definition.SchemaVersion != CustomFactionDefinition.CurrentSchemaVersion)
             throw new InvalidDataException(source + ": unsupported faction schemaVersion. This creator requires version 4. Create the faction again.");
         ContentRules.RequireId(definition.Id, source, "id");
         if (!definition.Id.StartsWith("player.faction.", StringComparison.Ordinal) || definition.Id.Length > 96)

@@ -112,7 +112,7 @@ public static class EthicGeneration
         {
             // Caps each axis at two points and never spends past the budget; a reading of 0.5
             // rounds to 1.
-            int points = Math.Min(remaining, Math.Min(2,
+            int points = Math.Min(remaining, Math.Min(EthicPositions.Strongest,
                 (int)Math.Round(Math.Abs(position), MidpointRounding.AwayFromZero)));
             // Skipped axes cost nothing, so later, weaker axes may still use the budget.
             if (points == 0)
@@ -174,10 +174,10 @@ public static class EthicGeneration
         // Anything beyond two points still takes the strong form.
         return position switch
         {
-            >= 2 => axis.StrongPositiveNameKey,
+            >= EthicPositions.Strongest => axis.StrongPositiveNameKey,
             1 => axis.PositiveNameKey,
             -1 => axis.NegativeNameKey,
-            <= -2 => axis.StrongNegativeNameKey,
+            <= -EthicPositions.Strongest => axis.StrongNegativeNameKey,
             _ => null,
         };
     }
