@@ -58,14 +58,14 @@ sealed partial class CampaignClearanceGrid
     {
         // This is the widest centre distance at which any obstacle can still touch the searched
         // sphere plus its gap.
-        float nearly = radius + gap + _largest;
-        float reach = 2f * nearly + _cellSize;
+        float touchDistance = radius + gap + _largest;
+        float reach = 2f * touchDistance + _cellSize;
         for (;;) {
             int count = Gather(preferred, reach, out bool every);
             // The required value is the clear distance proven inside the gathered ball, minus a
-            // safety margin. With nearly 30 and reach 100, it is sqrt(10000 - 900) - 30 - 1.1,
+            // safety margin. With touchDistance 30 and reach 100, it is sqrt(10000 - 900) - 30 - 1.1,
             // about 64.3.
-            float required = every ? float.PositiveInfinity : MathF.Sqrt(MathF.Max(0f, reach * reach - nearly * nearly)) - nearly - (0.001f * reach + 1f);
+            float required = every ? float.PositiveInfinity : MathF.Sqrt(MathF.Max(0f, reach * reach - touchDistance * touchDistance)) - touchDistance - (0.001f * reach + 1f);
             if (TryFind(preferred, radius, gap, directions,
                 _gathered.AsSpan(0, count), required, out Vector3 target)) return target;
             reach *= 2f;   // eine Stelle außerhalb jeder Fußabdruckreichweite kann noch frei sein; der doppelte Umkreis gewinnt den strengeren Beweis.
