@@ -102,13 +102,13 @@ internal static class CustomFactionGenerator
             // officers and 2 roles the pattern is 0,1,0,1,0. An empty Roles list would fail here
             // on modulo by zero.
             var role = roles[index % roles.Length];
-            var cue = factionId + idPart + index;
-            text[cue + ".name"] = name;
+            var officerId = factionId + idPart + index;
+            text[officerId + ".name"] = name;
             usedNames?.Add(name);
-            text[cue + ".description"] = content.GetText(role.DescriptionKey).Replace("{name}", first);
+            text[officerId + ".description"] = content.GetText(role.DescriptionKey).Replace("{name}", first);
             characters[index] = new CharacterDefinition
             {
-                Id = cue, NameKey = cue + ".name", DescriptionKey = cue + ".description", FactionId = factionId,
+                Id = officerId, NameKey = officerId + ".name", DescriptionKey = officerId + ".description", FactionId = factionId,
                 PortraitSprite = Portrait(femininePortraits.Length != 0 && feminineNameSet.Contains(first) ? femininePortraits : masculinePortraits, portraitUses),
                 AppointmentCost = role.AppointmentCost, SalaryPerTurn = role.SalaryPerTurn, StartingLoyalty = role.StartingLoyalty.Sample(random),
                 Governor = role.Governor,
