@@ -35,7 +35,7 @@ internal static class CustomFactionStart {
     internal static (
         (FactionCreationHolding Holding, int Income)[] Holdings,
         int Credits,
-        string Officer
+        string Recruitment
     ) Sample(FactionCreationDefinition rules, Random random) {
         // Income is rounded down to a multiple of 10, e.g. a sample of 347 becomes 340; credits
         // below round to 100, so 1,250 becomes 1,200.
@@ -43,8 +43,8 @@ internal static class CustomFactionStart {
         int credits=rules.StartingCredits.Sample(random)/100*100;
         // Throws if StartingRecruitmentIds is empty, since Next(0) returns 0 and indexes an empty
         // array.
-        string officer=rules.StartingRecruitmentIds[random.Next(rules.StartingRecruitmentIds.Length)];
-        return (holdings, credits, officer);
+        string recruitment=rules.StartingRecruitmentIds[random.Next(rules.StartingRecruitmentIds.Length)];
+        return (holdings, credits, recruitment);
     }
 
     /// <summary>

@@ -437,7 +437,7 @@ public static class SandboxGeneration
                 fleets.Add(new()
                 {
                     Id = $"{slot.FactionId}.fleet.0", NameKey = custom.HomeFleetNameKey,
-                    SystemId = capitalId, Owner = owner, RecruitmentIds = [start.Officer],
+                    SystemId = capitalId, Owner = owner, RecruitmentIds = [start.Recruitment],
                 });
                 // The second fleet's recruit is drawn from its own strand.
                 var secondRules = template.Sandbox!;
