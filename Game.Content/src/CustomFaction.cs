@@ -363,16 +363,16 @@ public static class CustomFactionRules
         // makes it the last slot.
         var owned = campaign.Systems.Where(system => system.Owner == before.FactionIds.Length).ToArray();
         var province = campaign.Provinces.First(item => item.SystemIds.Contains(owned[0].Id));
-        var faction = province.NameKey;
-        var header = campaign.Systems.First(system => system.Id == province.CapitalSystemId).NameKey;
+        var provinceNameKey = province.NameKey;
+        var capitalNameKey = campaign.Systems.First(system => system.Id == province.CapitalSystemId).NameKey;
         var ownedCount = owned.Length;
         // The new faction's credits, fleet and AI are read from the last entries, because Add
         // appends them.
         var startingCredits = campaign.StartingCredits[^1];
         var ownedIncome = owned.Sum(system => system.IncomePerTurn + system.StartingBuildingIds.Sum(id => content.Buildings[id].IncomePerTurn));
-        var officer = campaign.Fleets[^1].RecruitmentIds[0];
-        long upkeep = content.Recruitments[officer].UpkeepPerTurn;
-        return new CustomFactionSummary(faction, header, ownedCount, startingCredits, ownedIncome, upkeep, officer, officerNames,
+        var startingRecruitmentId = campaign.Fleets[^1].RecruitmentIds[0];
+        long upkeep = content.Recruitments[startingRecruitmentId].UpkeepPerTurn;
+        return new CustomFactionSummary(provinceNameKey, capitalNameKey, ownedCount, startingCredits, ownedIncome, upkeep, startingRecruitmentId, officerNames,
             campaign.Ai[^1].Personality, null, null);
     }
 
