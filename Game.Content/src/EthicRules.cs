@@ -97,12 +97,12 @@ internal static class EthicRules
         // The custom faction is checked only when it has ethics and EthicGeneration.Rules yields a
         // definition, so its budget comes from loaded content rather than the default of 3.
         if (content.CustomFaction?.Ethics is { } ethics &&
-            EthicGeneration.Rules(content) is { } rules2)
+            EthicGeneration.Rules(content) is { } ethicRules)
         {
             // For example, with a budget of 3, positions (2, -1, 0, 0) use 3 points and pass,
             // while (2, -2, 0, 0) use 4 and fail.
-            Require(ethics.IsValid(rules2.PointBudget), "custom faction ethics",
-                "Use positions from -2 to 2 and at most " + rules2.PointBudget.ToString(CultureInfo.InvariantCulture) + " ethic points.");
+            Require(ethics.IsValid(ethicRules.PointBudget), "custom faction ethics",
+                "Use positions from -2 to 2 and at most " + ethicRules.PointBudget.ToString(CultureInfo.InvariantCulture) + " ethic points.");
         }
     }
 
