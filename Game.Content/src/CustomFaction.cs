@@ -102,13 +102,13 @@ internal static class CustomFactionGenerator
             // officers and 2 roles the pattern is 0,1,0,1,0. An empty Roles list would fail here
             // on modulo by zero.
             var role = roles[index % roles.Length];
-            var cue = factionId + idPart + index;
-            text[cue + ".name"] = name;
+            var officerId = factionId + idPart + index;
+            text[officerId + ".name"] = name;
             usedNames?.Add(name);
-            text[cue + ".description"] = content.GetText(role.DescriptionKey).Replace("{name}", first);
+            text[officerId + ".description"] = content.GetText(role.DescriptionKey).Replace("{name}", first);
             characters[index] = new CharacterDefinition
             {
-                Id = cue, NameKey = cue + ".name", DescriptionKey = cue + ".description", FactionId = factionId,
+                Id = officerId, NameKey = officerId + ".name", DescriptionKey = officerId + ".description", FactionId = factionId,
                 PortraitSprite = Portrait(femininePortraits.Length != 0 && feminineNameSet.Contains(first) ? femininePortraits : masculinePortraits, portraitUses),
                 AppointmentCost = role.AppointmentCost, SalaryPerTurn = role.SalaryPerTurn, StartingLoyalty = role.StartingLoyalty.Sample(random),
                 Governor = role.Governor,
@@ -277,7 +277,7 @@ public static class CustomFactionRules
     {
         // Only schema version 4 is accepted. Any other version must be recreated rather than
         // migrated.
-        if (definition.SchemaVersion != 4)
+        if (definition.SchemaVersion != CustomFactionDefinition.CurrentSchemaVersion)
             throw new InvalidDataException(source + ": unsupported faction schemaVersion. This creator requires version 4. Create the faction again.");
         ContentRules.RequireId(definition.Id, source, "id");
         if (!definition.Id.StartsWith("player.faction.", StringComparison.Ordinal) || definition.Id.Length > 96)
@@ -363,16 +363,16 @@ public static class CustomFactionRules
         // makes it the last slot.
         var owned = campaign.Systems.Where(system => system.Owner == before.FactionIds.Length).ToArray();
         var province = campaign.Provinces.First(item => item.SystemIds.Contains(owned[0].Id));
-        var faction = province.NameKey;
-        var header = campaign.Systems.First(system => system.Id == province.CapitalSystemId).NameKey;
+        var provinceNameKey = province.NameKey;
+        var capitalNameKey = campaign.Systems.First(system => system.Id == province.CapitalSystemId).NameKey;
         var ownedCount = owned.Length;
         // The new faction's credits, fleet and AI are read from the last entries, because Add
         // appends them.
         var startingCredits = campaign.StartingCredits[^1];
         var ownedIncome = owned.Sum(system => system.IncomePerTurn + system.StartingBuildingIds.Sum(id => content.Buildings[id].IncomePerTurn));
-        var officer = campaign.Fleets[^1].RecruitmentIds[0];
-        long upkeep = content.Recruitments[officer].UpkeepPerTurn;
-        return new CustomFactionSummary(faction, header, ownedCount, startingCredits, ownedIncome, upkeep, officer, officerNames,
+        var startingRecruitmentId = campaign.Fleets[^1].RecruitmentIds[0];
+        long upkeep = content.Recruitments[startingRecruitmentId].UpkeepPerTurn;
+        return new CustomFactionSummary(provinceNameKey, capitalNameKey, ownedCount, startingCredits, ownedIncome, upkeep, startingRecruitmentId, officerNames,
             campaign.Ai[^1].Personality, null, null);
     }
 
